@@ -1,0 +1,10 @@
+// Stand-in for Android.Content.ISharedPreferences (android.content.SharedPreferences).
+using Android.Runtime;
+using Java.Interop;
+
+namespace Android.Content {
+
+	[Register ("android/content/SharedPreferences", "", "Android.Content.ISharedPreferencesInvoker")]
+	public partial interface ISharedPreferences : IJavaObject, IJavaPeerable {
+	}
+}

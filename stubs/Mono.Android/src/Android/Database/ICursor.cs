@@ -1,0 +1,10 @@
+// Stand-in for Android.Database.ICursor (android.database.Cursor).
+using Android.Runtime;
+using Java.Interop;
+
+namespace Android.Database {
+
+	[Register ("android/database/Cursor", "", "Android.Database.ICursorInvoker")]
+	public partial interface ICursor : IJavaObject, IJavaPeerable {
+	}
+}

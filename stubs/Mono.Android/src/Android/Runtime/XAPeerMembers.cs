@@ -1,0 +1,13 @@
+// Stand-in for Android.Runtime.XAPeerMembers: the JNI member table of a bound type.
+using System;
+using Java.Interop;
+
+namespace Android.Runtime {
+
+	public class XAPeerMembers : JniPeerMembers {
+
+		public XAPeerMembers (string jniPeerTypeName, Type managedPeerType) : base (jniPeerTypeName, managedPeerType)
+		{
+		}
+	}
+}

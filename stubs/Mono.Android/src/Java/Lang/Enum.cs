@@ -1,0 +1,14 @@
+// Stand-in for Java.Lang.Enum: the base of bound Java enums, whose constants are static fields of their class.
+using System;
+using Android.Runtime;
+
+namespace Java.Lang {
+
+	[Register ("java/lang/Enum", DoNotGenerateAcw=true)]
+	public abstract partial class Enum : Object {
+
+		protected Enum (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
+		{
+		}
+	}
+}

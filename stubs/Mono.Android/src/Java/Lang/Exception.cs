@@ -1,0 +1,18 @@
+// Stand-in for Java.Lang.Exception.
+using System;
+using Android.Runtime;
+
+namespace Java.Lang {
+
+	[Register ("java/lang/Exception", DoNotGenerateAcw=true)]
+	public partial class Exception : Throwable {
+
+		public Exception (string message) : base (message)
+		{
+		}
+
+		public Exception (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer)
+		{
+		}
+	}
+}
