@@ -1,4 +1,5 @@
-// Stand-in for Android.App.Application (android.app.Application) and its ActivityLifecycleCallbacks.
+// Stand-in for Android.App.Application (android.app.Application) and its ActivityLifecycleCallbacks. The last
+// application made is the process's application context.
 using System;
 using Android.OS;
 using Android.Runtime;
@@ -11,9 +12,20 @@ namespace Android.App {
 
 		public Application ()
 		{
+			Context = this;
 		}
 
 		protected Application (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
+		{
+		}
+
+		public static Android.Content.Context Context { get; private set; } = null!;
+
+		public virtual void OnCreate ()
+		{
+		}
+
+		public virtual void OnTerminate ()
 		{
 		}
 

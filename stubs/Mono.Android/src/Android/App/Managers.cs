@@ -1,0 +1,159 @@
+// Stand-in for the Android.App system services the app asks for: ActivityManager, NotificationManager with
+// NotificationChannel (channels are kept on the Device) and DownloadManager. DownloadManager keeps each enqueued
+// request as pending; performing the download and broadcasting its completion are left to the device's
+// download service.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Android.Database;
+using Android.Runtime;
+using Uri = Android.Net.Uri;
+
+namespace Android.App {
+
+	[Register ("android/app/ActivityManager", DoNotGenerateAcw=true)]
+	public partial class ActivityManager : Java.Lang.Object {
+	}
+
+	public enum NotificationImportance {
+		Default = 3,
+	}
+
+	[Register ("android/app/NotificationChannel", DoNotGenerateAcw=true)]
+	public partial class NotificationChannel : Java.Lang.Object {
+
+		public NotificationChannel (string id, string name, NotificationImportance importance)
+		{
+			Id = id;
+			Name = name;
+			Importance = importance;
+		}
+
+		public string Id { get; }
+
+		public string Name { get; }
+
+		public NotificationImportance Importance { get; }
+
+		public string? Description { get; set; }
+	}
+
+	[Register ("android/app/NotificationManager", DoNotGenerateAcw=true)]
+	public partial class NotificationManager : Java.Lang.Object {
+
+		public void CreateNotificationChannel (NotificationChannel channel)
+		{
+			var old = Device.NotificationChannels.FirstOrDefault (c => c.Id == channel.Id);
+			if (old != null)
+				Device.NotificationChannels.Remove (old);
+			Device.NotificationChannels.Add (channel);
+		}
+	}
+
+	public enum DownloadStatus {
+		Pending = 1,
+		Running = 2,
+		Paused = 4,
+		Successful = 8,
+		Failed = 16,
+	}
+
+	public enum DownloadError {
+		Unknown = 1000,
+	}
+
+	[Register ("android/app/DownloadManager", DoNotGenerateAcw=true)]
+	public partial class DownloadManager : Java.Lang.Object {
+
+		public const string ActionDownloadComplete = "android.intent.action.DOWNLOAD_COMPLETE";
+		public const string ExtraDownloadId = "extra_download_id";
+
+		internal readonly List<Request> requests = new ();
+
+		public long Enqueue (Request request)
+		{
+			lock (requests) {
+				requests.Add (request);
+				return request.Id = requests.Count;
+			}
+		}
+
+		public ICursor InvokeQuery (Query query)
+		{
+			var cursor = new MatrixCursor (["_id", "status", "local_uri", "reason"]);
+			lock (requests)
+				foreach (var r in requests.Where (r => query.Ids.Contains (r.Id)))
+					cursor.AddRow ([r.Id, (int) r.Status, r.LocalUri, r.Reason]);
+			return cursor;
+		}
+
+		[Register ("android/app/DownloadManager$Query", DoNotGenerateAcw=true)]
+		public partial class Query : Java.Lang.Object {
+
+			internal long[] Ids { get; private set; } = [];
+
+			public Query SetFilterById (params long[] ids)
+			{
+				Ids = ids;
+				return this;
+			}
+		}
+
+		[Register ("android/app/DownloadManager$Request", DoNotGenerateAcw=true)]
+		public partial class Request : Java.Lang.Object {
+
+			public Request (Uri uri)
+			{
+				Uri = uri;
+			}
+
+			internal long Id { get; set; }
+			internal Uri Uri { get; }
+			internal List<(string Header, string Value)> Headers { get; } = new ();
+			internal bool AllowedOverRoaming { get; private set; } = true;
+			internal string? Title { get; private set; }
+			internal string? Description { get; private set; }
+			internal (string DirType, string SubPath)? Destination { get; private set; }
+			internal string? MimeType { get; private set; }
+			internal DownloadStatus Status { get; set; } = DownloadStatus.Pending;
+			internal string? LocalUri { get; set; }
+			internal int Reason { get; set; }
+
+			public Request AddRequestHeader (string header, string value)
+			{
+				Headers.Add ((header, value));
+				return this;
+			}
+
+			public Request SetAllowedOverRoaming (bool allowed)
+			{
+				AllowedOverRoaming = allowed;
+				return this;
+			}
+
+			public Request SetTitle (string title)
+			{
+				Title = title;
+				return this;
+			}
+
+			public Request SetDescription (string description)
+			{
+				Description = description;
+				return this;
+			}
+
+			public Request SetDestinationInExternalPublicDir (string dirType, string subPath)
+			{
+				Destination = (dirType, subPath);
+				return this;
+			}
+
+			public Request SetMimeType (string mimeType)
+			{
+				MimeType = mimeType;
+				return this;
+			}
+		}
+	}
+}
