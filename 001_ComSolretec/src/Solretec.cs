@@ -330,7 +330,7 @@ namespace Com.Solretec
 		}
 
 		[Register("trackDeepLink", "(Landroid/app/Activity;Landroid/content/Intent;)V", "")]
-		public static unsafe void TrackDeepLink(Activity activity, Intent intent)
+		public static unsafe void TrackDeepLink(global::Android.App.Activity activity, Intent intent)
 		{
 			try
 			{
@@ -349,7 +349,7 @@ namespace Com.Solretec
 		}
 
 		[Register("trackDeepLink", "(Landroid/app/Activity;Landroid/content/Intent;Lcom/solretec/core/api/result/CompletionListener;)V", "")]
-		public static unsafe void TrackDeepLink(Activity activity, Intent intent, ICompletionListener completionListener)
+		public static unsafe void TrackDeepLink(global::Android.App.Activity activity, Intent intent, ICompletionListener completionListener)
 		{
 			try
 			{

@@ -321,7 +321,7 @@ namespace Com.Solretec.Predict.Util
 		[global::Android.Runtime.Register (".ctor", "()V", "")]
 		[global::System.Diagnostics.CodeAnalysis.SuppressMessage ("Trimming", "IL2026:RequiresUnreferencedCode",
 			Justification = "The native constructor does not depend on any managed members being linked away.")]
-		public CartItemUtils ()
+		public unsafe CartItemUtils ()
 			: base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			if (Handle != IntPtr.Zero)

@@ -8,7 +8,7 @@ namespace Com.Solretec.Predict {
     /// emitted for this type.
     /// </summary>
     [global::Android.Runtime.Register ("com/solretec/predict/Predict", DoNotGenerateAcw=true)]
-    public class Predict : global::Java.Lang.Object, global::Com.Solretec.Predict.Api.IPredictApi {
+    public class Predict : global::Java.Lang.Object, global::Com.Solretec.Predict.IPredictApi {
         /// <summary>
         /// All method and constructor lookups are resolved through this object, by
         /// "name.descriptor" strings against the Java class named here. The name must stay

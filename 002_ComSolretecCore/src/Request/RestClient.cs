@@ -44,7 +44,7 @@ namespace Com.Solretec.Core.Request {
 
 		// Metadata.xml XPath constructor reference: path="/api/package[@name='com.solretec.core.request']/class[@name='RestClient']/constructor[@name='RestClient' and count(parameter)=5 and parameter[1][@type='com.solretec.core.connection.ConnectionProvider'] and parameter[2][@type='com.solretec.core.provider.timestamp.TimestampProvider'] and parameter[3][@type='com.solretec.core.response.ResponseHandlersProcessor'] and parameter[4][@type='java.util.List&lt;com.solretec.core.request.IMapper&gt;'] and parameter[5][@type='com.solretec.core.handler.ConcurrentHandlerHolder']]"
 		[Register (".ctor", "(Lcom/solretec/core/connection/ConnectionProvider;Lcom/solretec/core/provider/timestamp/TimestampProvider;Lcom/solretec/core/response/ResponseHandlersProcessor;Ljava/util/List;Lcom/solretec/core/handler/ConcurrentHandlerHolder;)V", "")]
-		public unsafe RestClient (global::Com.Solretec.Core.Connection.ConnectionProvider connectionProvider, global::Com.Solretec.Core.Provider.Timestamp.TimestampProvider? timestampProvider, global::Com.Solretec.Core.Response.ResponseHandlersProcessor responseHandlersProcessor, global::System.Collections.Generic.IList<global::Com.Solretec.Core.Request.IMapper> requestModelMappers, global::Com.Solretec.Core.Handler.ConcurrentHandlerHolder concurrentHandlerHolder)
+		public unsafe RestClient (global::Com.Solretec.Core.Connection.ConnectionProvider connectionProvider, global::Com.Solretec.Core.Provider.Timestamp.TimestampProvider? timestampProvider, global::Com.Solretec.Core.Response.ResponseHandlersProcessor responseHandlersProcessor, global::System.Collections.Generic.IList<global::Com.Solretec.Core.IMapper> requestModelMappers, global::Com.Solretec.Core.Handler.ConcurrentHandlerHolder concurrentHandlerHolder)
 			: base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			const string __id = "(Lcom/solretec/core/connection/ConnectionProvider;Lcom/solretec/core/provider/timestamp/TimestampProvider;Lcom/solretec/core/response/ResponseHandlersProcessor;Ljava/util/List;Lcom/solretec/core/handler/ConcurrentHandlerHolder;)V";
@@ -56,7 +56,7 @@ namespace Com.Solretec.Core.Request {
 
 			// Copies the managed list into a new Java list held by a local reference. That
 			// reference is separate from requestModelMappers and must be deleted in finally.
-			IntPtr native_requestModelMappers = global::Android.Runtime.JavaList<global::Com.Solretec.Core.Request.IMapper>.ToLocalJniHandle (requestModelMappers);
+			IntPtr native_requestModelMappers = global::Android.Runtime.JavaList<global::Com.Solretec.Core.IMapper>.ToLocalJniHandle (requestModelMappers);
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [5];
 				// A null managed argument reaches Java as a null reference. Whether the Java

@@ -6,7 +6,7 @@ namespace Com.Solretec.Core.Database.Repository.Specification {
 
 	// Metadata.xml XPath class reference: path="/api/package[@name='com.solretec.core.database.repository.specification']/class[@name='Everything']"
 	[global::Android.Runtime.Register ("com/solretec/core/database/repository/specification/Everything", DoNotGenerateAcw=true)]
-	public sealed partial class Everything : global::Com.Solretec.Core.Database.Repository.Specification.AbstractSqlSpecification {
+	public sealed partial class Everything : global::Com.Solretec.Core.Database.Repository.AbstractSqlSpecification {
 		static readonly global::Java.Interop.JniPeerMembers _members = new XAPeerMembers ("com/solretec/core/database/repository/specification/Everything", typeof (Everything));
 
 		internal static IntPtr class_ref {

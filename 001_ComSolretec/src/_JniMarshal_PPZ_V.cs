@@ -1,0 +1,3 @@
+using System;
+
+internal delegate void _JniMarshal_PPZ_V (IntPtr jnienv, IntPtr klass, bool p0);

@@ -1,0 +1,3 @@
+using System;
+
+internal delegate void _JniMarshal_PP_V (IntPtr jnienv, IntPtr klass);

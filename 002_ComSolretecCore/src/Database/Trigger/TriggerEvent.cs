@@ -1,0 +1,21 @@
+using System;
+using Android.Runtime;
+using Java.Interop;
+
+namespace Com.Solretec.Core.Database.Trigger {
+
+	[global::Android.Runtime.Register ("com/solretec/core/database/trigger/TriggerEvent", DoNotGenerateAcw=true)]
+	public sealed partial class TriggerEvent : global::Java.Lang.Enum {
+		static readonly JniPeerMembers _members = new XAPeerMembers ("com/solretec/core/database/trigger/TriggerEvent", typeof (TriggerEvent));
+
+		public override global::Java.Interop.JniPeerMembers JniPeerMembers => _members;
+
+		protected override IntPtr ThresholdClass => _members.JniPeerType.PeerReference.Handle;
+
+		protected override global::System.Type ThresholdType => _members.ManagedPeerType;
+
+		internal TriggerEvent (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
+		{
+		}
+	}
+}

@@ -1,0 +1,3 @@
+using System;
+
+internal delegate bool _JniMarshal_PP_Z (IntPtr jnienv, IntPtr klass);

@@ -1,0 +1,3 @@
+using System;
+
+internal delegate IntPtr _JniMarshal_PP_L (IntPtr jnienv, IntPtr klass);

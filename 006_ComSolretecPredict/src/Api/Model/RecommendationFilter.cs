@@ -1,0 +1,21 @@
+using System;
+using Android.Runtime;
+using Java.Interop;
+
+namespace Com.Solretec.Predict.Api.Model {
+
+	[global::Android.Runtime.Register ("com/solretec/predict/api/model/RecommendationFilter", DoNotGenerateAcw=true)]
+	public partial class RecommendationFilter : global::Java.Lang.Object {
+		static readonly JniPeerMembers _members = new XAPeerMembers ("com/solretec/predict/api/model/RecommendationFilter", typeof (RecommendationFilter));
+
+		public override global::Java.Interop.JniPeerMembers JniPeerMembers => _members;
+
+		protected override IntPtr ThresholdClass => _members.JniPeerType.PeerReference.Handle;
+
+		protected override global::System.Type ThresholdType => _members.ManagedPeerType;
+
+		protected RecommendationFilter (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
+		{
+		}
+	}
+}
