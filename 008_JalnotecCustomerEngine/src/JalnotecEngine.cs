@@ -74,7 +74,7 @@ namespace Jalnotec.Customer.Engine.Services.Abstract
         public string ETag { get; }
         public DateTimeOffset? Expiration { get; }
 
-        public GetFileResponse(LoadResult result, Stream contentStream, string contentType, DateTimeOffset? lastModified, string error, string etag, DateTimeOffset? expiration)
+        public GetFileResponse(LoadResult result, Stream contentStream, string contentType, DateTimeOffset? lastModified, string error, string etag = null, DateTimeOffset? expiration = null)
         {
             Result = result;
             ContentStream = contentStream;

@@ -86,7 +86,7 @@ namespace Jalnotec.Customer.Engine.ViewModels
         /// <summary>
         /// Every PageIndex change also records a screen view before the change is broadcast.
         /// </summary>
-        protected override void OnPropertyChanged(string name)
+        protected override void OnPropertyChanged([System.Runtime.CompilerServices.CallerMemberName] string name = null)
         {            
             if(name == nameof(PageIndex))
                 trackingService.OpenScreen(CurrentScreenName);

@@ -426,8 +426,8 @@ namespace Jalnotec.Customer.Engine.ViewModels
             else
             {
                 // A null code means the scan was cancelled: go back to the section shown before
-                // scanning, or Dipp if none was saved.
-                Section = previousSection ?? MainSection.Dipp;
+                // scanning, or Pluscard if none was saved.
+                Section = previousSection ?? MainSection.Pluscard;
             }
         }
 
@@ -477,9 +477,9 @@ namespace Jalnotec.Customer.Engine.ViewModels
         /// Only navigate actions are handled. They always open in the shop with a forced reload,
         /// even when the same address is already shown.
         /// </summary>
-        public void ProcessPushNotificationAction(PushNotifications.PushNotificationAction action)
+        public void ProcessPushNotificationAction(Common.PushNotifications.PushNotificationAction action)
         {
-            if (action is PushNotifications.PushNotificationNavigateAction pushNotificationNavigateAction)
+            if (action is Common.PushNotifications.PushNotificationNavigateAction pushNotificationNavigateAction)
             {
                 var url = new NavigationData(addressManager.CreateAddress(pushNotificationNavigateAction.Url));
                 IsSectionDirect = false;
@@ -507,11 +507,11 @@ namespace Jalnotec.Customer.Engine.ViewModels
         }
 
         /// <summary>
-        /// Dipp and Vouchers are the only sections that stay usable offline.
+        /// Pluscard and Vouchers are the only sections that stay usable offline.
         /// </summary>
         private bool IsSectionOfflineSupported(MainSection section)
         {
-            return section == MainSection.Dipp || section == MainSection.Vouchers;
+            return section == MainSection.Pluscard || section == MainSection.Vouchers;
         }
 
         /// <summary>
@@ -611,7 +611,7 @@ namespace Jalnotec.Customer.Engine.ViewModels
             }
             else
             {
-                // Offline, only sections that work without a network (Dipp, Vouchers) are switched
+                // Offline, only sections that work without a network (Pluscard, Vouchers) are switched
                 // to. Any other request is ignored and the current section stays.
                 if (IsSectionOfflineSupported(section))
                 {
@@ -685,7 +685,7 @@ namespace Jalnotec.Customer.Engine.ViewModels
         /// section from the new URL. It runs before listeners are told of the change and is not
         /// awaited.
         /// </summary>
-        protected override void OnPropertyChanged(string name)
+        protected override void OnPropertyChanged([System.Runtime.CompilerServices.CallerMemberName] string name = null)
         {
             if (name == nameof(Address))
             {

@@ -1,7 +1,6 @@
 using System.Net.Http;
 using System.Threading.Tasks;
 using Jalnotec.Customer.Core.Logging;
-using Jalnotec.Customer.Core.Messages;
 using Jalnotec.Customer.Engine.Common;
 using Jalnotec.Customer.Engine.Common.PushNotifications;
 using Jalnotec.Customer.Engine.Messages;
@@ -24,7 +23,7 @@ namespace Jalnotec.Customer.Engine.Services.Abstract
 
         Task HandleOfflineContentAsync(bool isLoggedIn, string profile);
 
-        (bool isLoggedIn, string id, string trackingId) GetActualLoggedInState(string profile);
+        (bool loggedIn, string externalId, string addressKey) GetActualLoggedInState(string profile);
 
         void ProcessProfileCookie(string profile);
 

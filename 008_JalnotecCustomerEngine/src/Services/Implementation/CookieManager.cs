@@ -204,7 +204,7 @@ namespace Jalnotec.Customer.Engine.Services.Implementation
         /// Reads the "user" claim of the token without checking its signature. An empty token or a
         /// token with no user claim counts as logged out; the login needs a non-empty Id.
         /// </summary>
-        public (bool isLoggedIn, string tid, string addressKey) GetActualLoggedInState(string profile)
+        public (bool loggedIn, string externalId, string addressKey) GetActualLoggedInState(string profile)
         {
             if (string.IsNullOrEmpty(profile))
             {

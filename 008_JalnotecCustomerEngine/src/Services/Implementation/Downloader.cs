@@ -64,7 +64,7 @@ namespace Jalnotec.Customer.Engine.Services.Implementation
                                 // response is not disposed here.
                                 var network = await content.ReadAsStreamAsync();
 
-                                var responseFile = new GetFileResponse(LoadResult.Ok,
+                                var responseFile = new GetFileResponse(LoadResult.New,
                                                                        network,
                                                                        content.Headers.ContentType?.MediaType,
                                                                        response.Headers.Date,
@@ -76,7 +76,7 @@ namespace Jalnotec.Customer.Engine.Services.Implementation
 
                         case HttpStatusCode.NotModified:
                             {
-                                var responseFile = new GetFileResponse(LoadResult.NotModified,
+                                var responseFile = new GetFileResponse(LoadResult.Existing,
                                                                        null,
                                                                        null,
                                                                        null,
@@ -94,7 +94,7 @@ namespace Jalnotec.Customer.Engine.Services.Implementation
 
                         default:
                             {
-                                var errorFile = new GetFileResponse(LoadResult.Error,
+                                var errorFile = new GetFileResponse(LoadResult.Failure,
                                                                     null,
                                                                     null,
                                                                     null,
@@ -105,7 +105,7 @@ namespace Jalnotec.Customer.Engine.Services.Implementation
                 }
                 catch (Exception ex)
                 {
-                    var errorFile = new GetFileResponse(LoadResult.Error,
+                    var errorFile = new GetFileResponse(LoadResult.Failure,
                                                         null,
                                                         null,
                                                         null,
@@ -116,7 +116,7 @@ namespace Jalnotec.Customer.Engine.Services.Implementation
 
             // fall through after 2 redirects
             {
-                var errorFile = new GetFileResponse(LoadResult.Error,
+                var errorFile = new GetFileResponse(LoadResult.Failure,
                                                     null,
                                                     null,
                                                     null,

@@ -218,9 +218,9 @@ namespace Jalnotec.Customer.Engine.Services.Implementation
                 }
 
                 GetFileResponse result = await downloader.GetFileAsync(new CachedFile(image.AbsoluteUrl, lastModified), HttpMethod.Get, HttpCompletionOption.ResponseContentRead, "application/json", null, null, ct);
-                // Any result other than Success leaves the existing file and its timestamp
+                // Any result other than New leaves the existing file and its timestamp
                 // unchanged.
-                if (result.Result == GetFileAsyncResult.Success)
+                if (result.Result == LoadResult.New)
                 {
                     try
                     {
@@ -343,7 +343,7 @@ namespace Jalnotec.Customer.Engine.Services.Implementation
         {
             string absUrl = Flurl.Url.Combine("https://www.store.example", url);
             GetFileResponse download = await downloader.GetFileAsync(new CachedFile(absUrl, null), HttpMethod.Post, HttpCompletionOption.ResponseContentRead, "application/json", content, null, ct);
-            if (download.Result == GetFileAsyncResult.Success)
+            if (download.Result == LoadResult.New)
             {
                 try
                 {

@@ -1,0 +1,8 @@
+namespace Jalnotec.Customer.Engine.Services.Core
+{
+    public enum NavigationPage
+    {
+        Intro,
+        Main
+    }
+}
