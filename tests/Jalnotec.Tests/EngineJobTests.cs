@@ -8,7 +8,6 @@ using Jalnotec.Customer.Engine;
 using Jalnotec.Customer.Engine.Common;
 using Jalnotec.Customer.Engine.Models;
 using Jalnotec.Customer.Engine.Services.Abstract;
-using Jalnotec.Customer.Engine.Services.Core;
 using Jalnotec.Customer.Engine.ViewModels;
 using Xunit;
 
