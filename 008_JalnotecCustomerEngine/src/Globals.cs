@@ -42,7 +42,7 @@ namespace Jalnotec.Customer.Engine
         #endif
         ;
 
-        public const string RootUrl = "https://" + Domain;
+        public static readonly string RootUrl = Environment.GetEnvironmentVariable("JALNOTEC_ROOT_URL") ?? "https://" + Domain;
         public const string CookieDomain = "." + Domain;
         public const string CookieUrl = "https://" + CookieDomain;
 

@@ -240,9 +240,9 @@ namespace Jalnotec.Customer.Engine.Common
         /// </summary>
         public static bool CanGoBack(string url)
         {
-            if (url?.Length > "https://www.jalnotec.ch".Length)
+            if (url?.Length > Globals.RootUrl.Length)
             {
-                var relativeUrl = url.Substring("https://www.jalnotec.ch".Length);
+                var relativeUrl = url.Substring(Globals.RootUrl.Length);
                 return !notAllowedToGoBackPaths.Contains(relativeUrl);
             }
 
@@ -256,12 +256,12 @@ namespace Jalnotec.Customer.Engine.Common
         /// <returns>null if the url is not matching, else the language and the section will be returned</returns>
         public static (Language language, MainSection section)? AnalyzeUrl(string url)
         {
-            if (url == null || url.Length < "https://www.jalnotec.ch".Length)
+            if (url == null || url.Length < Globals.RootUrl.Length)
             {
                 return null;
             }
 
-            if (!url.StartsWith("https://www.jalnotec.ch", StringComparison.OrdinalIgnoreCase))
+            if (!url.StartsWith(Globals.RootUrl, StringComparison.OrdinalIgnoreCase))
             {
                 return null;
             }
@@ -272,7 +272,7 @@ namespace Jalnotec.Customer.Engine.Common
                 return null;
             }
 
-            var relativeUrl = url.Substring("https://www.jalnotec.ch".Length);
+            var relativeUrl = url.Substring(Globals.RootUrl.Length);
             // The language defaults to German and the section to Shop when nothing else matches.
             var ret = (language: Language.German, section: MainSection.Shop);
 

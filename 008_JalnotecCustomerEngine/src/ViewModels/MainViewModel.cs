@@ -529,7 +529,7 @@ namespace Jalnotec.Customer.Engine.ViewModels
                 {
                     var args = new BrowserAddressEventArgs();
                     OnBrowserAddressRequest(args);
-                    if (args.Url?.StartsWith("https://www.jalnotec.ch") == true)
+                    if (args.Url?.StartsWith(Globals.RootUrl) == true)
                     {
                         lastShopAddress = args.Url;
                     }

@@ -35,7 +35,7 @@ namespace Jalnotec.Customer.Droid.Services.Implementation
         public static JalnotecCookie ExtractCookie(string key)
         {
             string keyPart = key + "=";
-            string cookie = CookieManager.Instance.GetCookie("https://www.shop.example");
+            string cookie = CookieManager.Instance.GetCookie(Globals.RootUrl);
 
             if (!string.IsNullOrEmpty(cookie))
             {
@@ -66,7 +66,7 @@ namespace Jalnotec.Customer.Droid.Services.Implementation
             // we will use it instead of Cookie Sync to have things more straightforward
             if ((int)Build.VERSION.SdkInt >= 21)
             {
-                instance.SetCookie("https://www.shop.example", Globals.AppCookieContent);
+                instance.SetCookie(Globals.RootUrl, Globals.AppCookieContent);
 
                 // Flush persists the cookie at once so it survives an app kill right after it is
                 // set.
@@ -79,7 +79,7 @@ namespace Jalnotec.Customer.Droid.Services.Implementation
             // storage.
             sync.StartSync();
 
-            instance.SetCookie("https://www.shop.example", Globals.AppCookieContent);
+            instance.SetCookie(Globals.RootUrl, Globals.AppCookieContent);
 
             sync.StopSync();
             sync.Sync();

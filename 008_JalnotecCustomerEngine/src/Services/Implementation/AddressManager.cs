@@ -19,8 +19,8 @@ namespace Jalnotec.Customer.Engine.Services.Implementation
         {
             // French pages live under "/fr"; every other language uses the site root.
             return Globals.Language == Language.French
-                ? Flurl.Url.Combine("https://www.shop.example", "fr", address)
-                : Flurl.Url.Combine("https://www.shop.example", address);
+                ? Flurl.Url.Combine(Globals.RootUrl, "fr", address)
+                : Flurl.Url.Combine(Globals.RootUrl, address);
         }
 
         public string MergeArguments(string currentUrl, string address)
@@ -32,9 +32,9 @@ namespace Jalnotec.Customer.Engine.Services.Implementation
             }
             // Any URL outside the shop site is replaced by the site root before the login
             // parameters are added.
-            if(string.IsNullOrEmpty(currentUrl) || !currentUrl.StartsWith("https://www.shop.example"))
+            if(string.IsNullOrEmpty(currentUrl) || !currentUrl.StartsWith(Globals.RootUrl))
             {
-                currentUrl = "https://www.shop.example";
+                currentUrl = Globals.RootUrl;
             }
             var url = Flurl.Url.Parse(currentUrl);
             url.SetQueryParam("m", "login", isEncoded: true);

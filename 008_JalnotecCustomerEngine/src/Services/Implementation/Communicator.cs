@@ -24,7 +24,7 @@ namespace Jalnotec.Customer.Engine.Services.Implementation
         public Communicator(ISystemManager systemManager)
         {
             var handler = systemManager.CreateMessageHandler(cookieContainer);
-            httpClient = new HttpClient(handler) { BaseAddress = new Uri("https://www.shop.example") };
+            httpClient = new HttpClient(handler) { BaseAddress = new Uri(Globals.RootUrl) };
         }
 
         public async Task<bool> MigrateSessionAsync(CancellationToken ct)
@@ -32,7 +32,7 @@ namespace Jalnotec.Customer.Engine.Services.Implementation
             try
             {
                 // The cancellation token is not passed on, so this request cannot be cancelled.
-                var response = await httpClient.PostAsync("https://www.shop.example/service/login/MigrateSession", null);
+                var response = await httpClient.PostAsync(Globals.RootUrl + "/service/login/MigrateSession", null);
                 if (response.StatusCode == HttpStatusCode.OK)
                 {
                     var text = await response.Content.ReadAsStringAsync();
@@ -53,7 +53,7 @@ namespace Jalnotec.Customer.Engine.Services.Implementation
         {
             // The profile cookie is set before the calls so the server can identify the user; null
             // becomes an empty value.
-            cookieContainer.Add(new Uri("https://www.shop.example"), new Cookie("profile", profileCookie ?? ""));
+            cookieContainer.Add(new Uri(Globals.RootUrl), new Cookie("profile", profileCookie ?? ""));
             // Up to three attempts with a 500 ms pause between them, and none after the last.
             for (int i = 0; i < 3; i++)
             {

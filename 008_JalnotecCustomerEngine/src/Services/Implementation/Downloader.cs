@@ -25,7 +25,7 @@ namespace Jalnotec.Customer.Engine.Services.Implementation
         /// The cookie is set for one fixed host only; a new value replaces the old cookie of the
         /// same name.
         /// </summary>
-        public string ProfileCookie { set { cookieContainer.Add(new Uri("https://www.shop.example"), new Cookie("profile", value ?? "")); } }
+        public string ProfileCookie { set { cookieContainer.Add(new Uri(Globals.RootUrl), new Cookie("profile", value ?? "")); } }
 
         /// <summary>
         /// Makes a conditional GET for a file. If-Modified-Since and If-None-Match let the server

@@ -205,7 +205,7 @@ namespace Jalnotec.Customer.Engine.Services.Implementation
             // gets "https:"; anything else is joined to the store host.
             ImmutableDictionary<string, (string FileName, string AbsoluteUrl)> unique = personalizedOffers
                 .Where(o => !string.IsNullOrWhiteSpace(o.ImagePortrait?.Url))
-                .Select(o => (FileName: Path.GetFileName(o.ImagePortrait.Url), AbsoluteUrl: o.ImagePortrait.Url.StartsWith("//") ? "https:" + o.ImagePortrait.Url : Flurl.Url.Combine("https://www.store.example", o.ImagePortrait.Url)))
+                .Select(o => (FileName: Path.GetFileName(o.ImagePortrait.Url), AbsoluteUrl: o.ImagePortrait.Url.StartsWith("//") ? "https:" + o.ImagePortrait.Url : Flurl.Url.Combine(Globals.RootUrl, o.ImagePortrait.Url)))
                 .Where(p => !string.IsNullOrWhiteSpace(p.FileName))
                 .ToImmutableDictionary(p => p.FileName, p => p);
 
@@ -341,7 +341,7 @@ namespace Jalnotec.Customer.Engine.Services.Implementation
         /// </summary>
         public async Task SaveBasicData<TInput, TOutput>(string url, string content, string fileName, Func<TInput, TOutput> parseNewContent, CancellationToken ct)
         {
-            string absUrl = Flurl.Url.Combine("https://www.store.example", url);
+            string absUrl = Flurl.Url.Combine(Globals.RootUrl, url);
             GetFileResponse download = await downloader.GetFileAsync(new CachedFile(absUrl, null), HttpMethod.Post, HttpCompletionOption.ResponseContentRead, "application/json", content, null, ct);
             if (download.Result == LoadResult.New)
             {
