@@ -96,7 +96,7 @@ namespace Jalnotec.Tests
             var offer = Assert.Single(offers.PersonalizedOffers);
             Assert.Equal("Discount", offer.Type);
             Assert.Equal(new byte[] { 1, 2, 0 }, File.ReadAllBytes(offers.GetImageFileName(offer)));
-            Assert.Contains("POST https://www.store.example/service/order/GetBonusVouchers [\"de\"]", app.Server.Requests);
+            Assert.Contains("POST https://www.shop.example/service/order/GetBonusVouchers [\"de\"]", app.Server.Requests);
 
             var cookieManager = app.Resolve<ICookieManager>();
             cookieManager.BootUpdateState(true, "t-1");
