@@ -74,7 +74,7 @@ namespace Jalnotec.Customer.Droid
 
             IoC.Register();
             // Offline data is kept in an "OfflineData" folder under the app's personal folder.
-            Globals.Init(Frontend.Xamarin, System.IO.Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal), "OfflineData"));
+            Globals.Init(Frontend.Android, System.IO.Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal), "OfflineData"));
 
             // Must follow IoC.Register, because resolving needs the registered container.
             MasterViewModel = IoCRegistrar.Resolve<MasterViewModel>();

@@ -98,7 +98,7 @@ namespace Jalnotec.Customer.Droid.Binders {
             webView.SetWebViewClient(webViewClient);
             // Exposes the view model's bridge to page scripts as window.consumer;
             // ViewModel_SendFeatureVersion calls back into that same name.
-            webView.AddJavascriptInterface(viewModel.WebBridge, "consumer");
+            webView.AddJavascriptInterface((Java.Lang.Object)viewModel.WebBridge, "consumer");
 
             if ((int)Build.VERSION.SdkInt >= 21) {
                 var cookieManager = CookieManager.Instance;
@@ -558,7 +558,7 @@ namespace Jalnotec.Customer.Droid.Binders {
                     }
                     break;
 
-                case MainSection.MyJalnotec:
+                case MainSection.Vouchers:
                     if (!ViewModel.IsConnected) {
                         var view = CreateOfflineView<OfflineMyJalnotecViewModel, global::Jalnotec.Customer.Droid.Views.MyJalnotec.MyJalnotecView>(new global::Jalnotec.Customer.Droid.Views.MyJalnotec.MyJalnotecView(context));
                         _ = view.ViewModel.RefreshAsync();

@@ -244,7 +244,7 @@ namespace Jalnotec.Customer.Droid.Core
                         context.StartActivity(facebookIntent);
                         break;
                     }
-                case ExternalApp.WhatsApp:
+                case ExternalApp.Whatsapp:
                     {
                         if (IsExternalAppInstalled(data.App))
                         {
@@ -328,7 +328,7 @@ namespace Jalnotec.Customer.Droid.Core
             {
                 case ExternalApp.Facebook:
                     return FacebookPackageName;
-                case ExternalApp.WhatsApp:
+                case ExternalApp.Whatsapp:
                     return WhatsAppPackageName;
                 case ExternalApp.Pinterest:
                     return PinterestPackageName;
@@ -350,7 +350,7 @@ namespace Jalnotec.Customer.Droid.Core
 
             string? search = app switch
             {
-                ExternalApp.Facebook or ExternalApp.WhatsApp or ExternalApp.Pinterest => GetPackageName(app),
+                ExternalApp.Facebook or ExternalApp.Whatsapp or ExternalApp.Pinterest => GetPackageName(app),
                 _ => null
             };
 

@@ -8,7 +8,7 @@ using Android.Util;
 using Android.Widget;
 using AndroidX.AppCompat.Content.Res;
 using AndroidX.Core.Content;
-using AndroidX.Core.Content.Res;
+using AndroidX.Core.Content.Resources;
 using AndroidX.VectorDrawable.Graphics.Drawable;
 using Jalnotec.Customer.Droid.Extensions;
 using Color = Android.Graphics.Color;

@@ -46,7 +46,7 @@ namespace Jalnotec.Customer.Droid.Views
 				.Add(Pluscard, MainSection.Pluscard)
 				.Add(Vouchers, MainSection.Vouchers)
 				.Add(Shop, MainSection.Shop)
-				.Add(Scan, MainSection.Scanner)
+				.Add(Scan, MainSection.Scan)
 				.Add(Profile, MainSection.Profile);
 
 			foreach (var button in buttons.Keys)

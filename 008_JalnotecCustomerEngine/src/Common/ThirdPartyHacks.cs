@@ -461,7 +461,8 @@ namespace Jalnotec.Customer.Engine.Common
         Facebook,
         Pinterest,
         Whatsapp,
-        Email
+        Email,
+        Telegram
     }
 
 }

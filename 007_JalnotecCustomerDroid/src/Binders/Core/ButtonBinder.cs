@@ -22,7 +22,7 @@ namespace Jalnotec.Customer.Droid.Binders.Core {
         /// </summary>
         public Func<object> Parameter;
 
-        public ButtonBinder(ICommand command, View button, Func<object> parameter) {
+        public ButtonBinder(ICommand command, View button, Func<object> parameter = null) {
             Command = command;
             Button = button;
             Parameter = parameter;

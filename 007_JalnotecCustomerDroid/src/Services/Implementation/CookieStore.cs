@@ -45,11 +45,11 @@ namespace Jalnotec.Customer.Droid.Services.Implementation
                     // Matching on "key=" keeps a cookie such as "profileX" from matching
                     // "profile".
                     if (part.StartsWith(keyPart, StringComparison.Ordinal))
-                        return new JalnotecCookie(part.Substring(keyPart.Length));
+                        return new JalnotecCookie(part.Substring(keyPart.Length), null);
                 }
             }
 
-            return new JalnotecCookie(null);
+            return new JalnotecCookie(null, null);
         }
 
         public Task EnsureAppCookieAsync()

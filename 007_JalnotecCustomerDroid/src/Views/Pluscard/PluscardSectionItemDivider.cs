@@ -55,14 +55,14 @@ namespace Jalnotec.Customer.Droid.Views.Pluscard
 				switch(type)
 				{
 					case PluscardSectionItemsSource.ViewType.LoyaltyCard:
-					case PluscardSectionItemsSource.ViewType.RedeemedVoucher:
+					case PluscardSectionItemsSource.ViewType.RedeemedBonusVouchers:
 						drawDividerForChild = true;
 						break;
 					case PluscardSectionItemsSource.ViewType.AvailableVoucher:
 						// Among available vouchers only the last one closes with a divider.
 						drawDividerForChild = position == source.LastVoucherPosition;
 						break;
-					case PluscardSectionItemsSource.ViewType.PluscardSelectableInfoCurrentBalance:
+					case PluscardSectionItemsSource.ViewType.PluscardBalance:
 						drawDividerForChild = true;
 						break;
 					default:

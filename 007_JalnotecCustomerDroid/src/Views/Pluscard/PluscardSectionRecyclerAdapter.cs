@@ -46,10 +46,10 @@ namespace Jalnotec.Customer.Droid.Views.Pluscard
 				// the current balance is shown negated.
 				switch ((PluscardSectionItemsSource.ViewType)GetItemViewType(position))
 				{
-					case PluscardSectionItemsSource.ViewType.PluscardAvailableAmount:
+					case PluscardSectionItemsSource.ViewType.AvailableAmount:
 						pluscardItemStatusViewHolder.Bind(Source.AvailableAmount);
 						break;
-					case PluscardSectionItemsSource.ViewType.PluscardSelectableInfoCurrentBalance:
+					case PluscardSectionItemsSource.ViewType.PluscardBalance:
 						pluscardItemStatusViewHolder.Bind(Source.PluscardInfoCurrentBalance, true);
 						break;
 				}
@@ -94,8 +94,8 @@ namespace Jalnotec.Customer.Droid.Views.Pluscard
 			{
 				case PluscardSectionItemsSource.ViewType.LoyaltyCard:
 					return new LoyaltyCardViewHolder(new LoyaltyCardView(context));
-				case PluscardSectionItemsSource.ViewType.PluscardAvailableAmount:
-				case PluscardSectionItemsSource.ViewType.PluscardSelectableInfoCurrentBalance:
+				case PluscardSectionItemsSource.ViewType.AvailableAmount:
+				case PluscardSectionItemsSource.ViewType.PluscardBalance:
 					return new PluscardItemStatusViewHolder(context, CreateView(parent, Resource.Layout.pluscardItemStatusView));
 				case PluscardSectionItemsSource.ViewType.AvailableVoucher:
 					var availableVoucherHolder = new AvailableVoucherHolder(CreateView(parent, Resource.Layout.availableVoucherItem));
@@ -109,10 +109,10 @@ namespace Jalnotec.Customer.Droid.Views.Pluscard
 				case PluscardSectionItemsSource.ViewType.Deposit:
 					var depositHolder = new DepositHolder(CreateView(parent, Resource.Layout.depositItem));
 					return depositHolder;
-				case PluscardSectionItemsSource.ViewType.RedeemedVoucherHeader:
+				case PluscardSectionItemsSource.ViewType.RedeemedBonusVouchersHeader:
 					var headerViewHolder = new HeaderViewHolder(CreateView(parent, Resource.Layout.redeemedVoucherHeader));
 					return headerViewHolder;
-				case PluscardSectionItemsSource.ViewType.RedeemedVoucher:
+				case PluscardSectionItemsSource.ViewType.RedeemedBonusVouchers:
 					var redeemedBonusVoucherHolder = new RedeemedBonusVoucherHolder(CreateView(parent, Resource.Layout.redeemedVoucherItem));
 					return redeemedBonusVoucherHolder;
 

@@ -1,6 +1,7 @@
 // Stand-in for Android.Webkit's WebViewClient and WebChromeClient (their default answers: load everything, keep
 // nothing else, deny page permission requests) and the types of their callbacks: IWebResourceRequest,
 // WebResourceResponse, PermissionRequest (keeps the page's answer), FileChooserParams and IValueCallback.
+using System;
 using System.IO;
 using Android.Graphics;
 using Android.Runtime;
@@ -11,10 +12,12 @@ namespace Android.Webkit {
 	[Register ("android/webkit/WebViewClient", DoNotGenerateAcw=true)]
 	public partial class WebViewClient : Java.Lang.Object {
 
+		[Obsolete]
 		public virtual bool ShouldOverrideUrlLoading (WebView? view, string? url) => false;
 
 		public virtual bool ShouldOverrideUrlLoading (WebView? view, IWebResourceRequest? request) => false;
 
+		[Obsolete]
 		public virtual WebResourceResponse? ShouldInterceptRequest (WebView? view, string? url) => null;
 
 		public virtual WebResourceResponse? ShouldInterceptRequest (WebView? view, IWebResourceRequest? request) => null;

@@ -84,15 +84,19 @@ namespace AndroidX.AppCompat.App {
 				dialog = new AlertDialog (context);
 			}
 
-			public Builder SetTitle (int titleId)
+			public Builder SetTitle (int titleId) => SetTitle (dialog.Context.GetString (titleId));
+
+			public Builder SetTitle (string? title)
 			{
-				dialog.Title = dialog.Context.GetString (titleId);
+				dialog.Title = title;
 				return this;
 			}
 
-			public Builder SetMessage (int messageId)
+			public Builder SetMessage (int messageId) => SetMessage (dialog.Context.GetString (messageId));
+
+			public Builder SetMessage (string? message)
 			{
-				dialog.Message = dialog.Context.GetString (messageId);
+				dialog.Message = message;
 				return this;
 			}
 

@@ -1,0 +1,9 @@
+namespace Jalnotec.Customer.Droid.Messages
+{
+    public enum PermissionRequestResult
+    {
+        Granted,
+        Denied,
+        Cancelled
+    }
+}
