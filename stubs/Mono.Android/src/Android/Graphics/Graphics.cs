@@ -1,5 +1,6 @@
 // Stand-in for the Android.Graphics drawing types: Color, Point, Rect, RectF, Typeface, Paint, Path, Matrix
-// and path effects keep what they are given, and Canvas draws nothing (the device has no screen). Paint
+// and path effects keep what they are given (a typeface is plain), and Canvas draws nothing (the device has no
+// screen). Paint
 // measures text with a plain metric: each character half the text size wide, a line the text size high.
 using System;
 using Android.Runtime;
@@ -96,11 +97,7 @@ namespace Android.Graphics {
 		{
 		}
 
-		public int Weight { get; private set; } = 400;
-
-		public bool IsItalic { get; private set; }
-
-		public static Typeface Create (Typeface? family, int weight, bool italic) => new Typeface { Weight = weight, IsItalic = italic };
+		public static Typeface Create (Typeface? family, int weight, bool italic) => new Typeface ();
 	}
 
 	[Flags]

@@ -19,7 +19,5 @@ namespace Android.OS {
 		}
 
 		public void PutString (string key, string? value) => values [key] = value;
-
-		public string? GetString (string key) => values.GetValueOrDefault (key) as string;
 	}
 }

@@ -1,7 +1,7 @@
-// Stand-in for AndroidX.RecyclerView.Widget: RecyclerView shows every item of its adapter. When an adapter is
-// set or notifies a change, it asks the adapter for each item's view holder (reusing a holder of the same
-// type at the same position) and binds it; its layout pass stacks the items along the layout manager's
-// orientation, spaced by the item decorations' offsets.
+// Stand-in for AndroidX.RecyclerView.Widget: RecyclerView shows every item of its adapter. After an adapter is
+// set or notifies a change, its next layout pass (at once when it is laid out already) asks the adapter for
+// each item's view holder (reusing a holder of the same type at the same position) and binds it, then stacks
+// the items along the layout manager's orientation, spaced by the item decorations' offsets.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -21,6 +21,7 @@ namespace AndroidX.RecyclerView.Widget {
 		readonly State state = new ();
 		Adapter? adapter;
 		LayoutManager? layoutManager;
+		bool stale;
 
 		public RecyclerView (Context context, IAttributeSet? attrs) : base (context, attrs)
 		{
@@ -38,15 +39,24 @@ namespace AndroidX.RecyclerView.Widget {
 			holders.Clear ();
 			if (adapter != null)
 				adapter.recyclerView = this;
-			Rebind ();
+			Refresh ();
 		}
 
 		public int GetChildAdapterPosition (View child) => holders.FirstOrDefault (h => h.ItemView == child)?.AbsoluteAdapterPosition ?? -1;
 
+		void Refresh ()
+		{
+			stale = true;
+			if (IsLaidOut)
+				Layout (Left, Top, Right, Bottom);
+		}
+
 		void Rebind ()
 		{
+			stale = false;
 			int count = adapter?.ItemCount ?? 0;
-			holders.RemoveRange (count, holders.Count - count);
+			if (holders.Count > count)
+				holders.RemoveRange (count, holders.Count - count);
 			for (int position = 0; position < count; position++) {
 				int type = adapter!.GetItemViewType (position);
 				if (position == holders.Count || holders [position].ItemViewType != type) {
@@ -63,8 +73,6 @@ namespace AndroidX.RecyclerView.Widget {
 			RemoveAllViews ();
 			foreach (var h in holders)
 				children.Add (h.ItemView);
-			if (IsLaidOut)
-				Layout (Left, Top, Right, Bottom);
 		}
 
 		void Bind (int position)
@@ -81,6 +89,8 @@ namespace AndroidX.RecyclerView.Widget {
 
 		protected override void OnLayout (bool changed, int left, int top, int right, int bottom)
 		{
+			if (stale)
+				Rebind ();
 			int position = 0, across = Horizontal ? bottom - top : right - left;
 			foreach (var child in children.ToList ()) {
 				var offsets = new Rect ();
@@ -108,9 +118,15 @@ namespace AndroidX.RecyclerView.Widget {
 
 			public virtual int GetItemViewType (int position) => 0;
 
-			public void NotifyDataSetChanged () => recyclerView?.Rebind ();
+			public void NotifyDataSetChanged () => recyclerView?.Refresh ();
 
-			public void NotifyItemChanged (int position) => recyclerView?.Bind (position);
+			public void NotifyItemChanged (int position)
+			{
+				if (recyclerView is { stale: false } r && position < r.holders.Count)
+					r.Bind (position);
+				else
+					recyclerView?.Refresh ();
+			}
 		}
 
 		[Register ("androidx/recyclerview/widget/RecyclerView$ViewHolder", DoNotGenerateAcw=true)]

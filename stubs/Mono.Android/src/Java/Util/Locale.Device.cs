@@ -13,7 +13,5 @@ namespace Java.Util {
 		public string Language { get; } = "";
 
 		public static Locale Default { get; set; } = new Locale (CultureInfo.CurrentUICulture.TwoLetterISOLanguageName);
-
-		public override string ToString () => Language;
 	}
 }

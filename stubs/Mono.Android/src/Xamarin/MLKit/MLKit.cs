@@ -1,6 +1,6 @@
 // Stand-in for ML Kit (Xamarin.Google.MLKit) barcode scanning and its image types (Xamarin.Google.Android.Odml.Image).
 // The scanning client gives for each image a pending Task, for the device's decoder to complete with the
-// list of barcodes found.
+// list of barcodes found. ML images are plain: nothing reads them.
 using Android.Graphics;
 using Android.Media;
 using Android.Runtime;
@@ -76,11 +76,11 @@ namespace Xamarin.Google.MLKit.Vision.BarCode {
 
 		sealed class BarcodeScanner : Java.Lang.Object, IBarcodeScanner {
 
-			public bool IsClosed { get; private set; }
-
 			public GmsTask Process (InputImage image) => new GmsTask ();
 
-			public void Close () => IsClosed = true;
+			public void Close ()
+			{
+			}
 		}
 	}
 }
@@ -90,38 +90,34 @@ namespace Xamarin.Google.Android.Odml.Image {
 	[Register ("com/google/android/odml/image/MlImage", DoNotGenerateAcw=true)]
 	public partial class MlImage : Java.Lang.Object {
 
-		internal MlImage (Java.Lang.Object source, int rotation)
+		internal MlImage ()
 		{
-			Source = source;
-			Rotation = rotation;
 		}
 
-		public Java.Lang.Object Source { get; }
-
-		public int Rotation { get; }
-
-		public bool IsClosed { get; private set; }
-
-		public void Close () => IsClosed = true;
+		public void Close ()
+		{
+		}
 	}
 
 	[Register ("com/google/android/odml/image/BitmapMlImageBuilder", DoNotGenerateAcw=true)]
-	public partial class BitmapMlImageBuilder (Bitmap bitmap) : Java.Lang.Object {
+	public partial class BitmapMlImageBuilder : Java.Lang.Object {
 
-		public MlImage Build () => new MlImage (bitmap, 0);
+		public BitmapMlImageBuilder (Bitmap bitmap)
+		{
+		}
+
+		public MlImage Build () => new MlImage ();
 	}
 
 	[Register ("com/google/android/odml/image/MediaMlImageBuilder", DoNotGenerateAcw=true)]
-	public partial class MediaMlImageBuilder (global::Android.Media.Image mediaImage) : Java.Lang.Object {
+	public partial class MediaMlImageBuilder : Java.Lang.Object {
 
-		int rotation;
-
-		public MediaMlImageBuilder SetRotation (int rotation)
+		public MediaMlImageBuilder (global::Android.Media.Image mediaImage)
 		{
-			this.rotation = rotation;
-			return this;
 		}
 
-		public MlImage Build () => new MlImage (mediaImage, rotation);
+		public MediaMlImageBuilder SetRotation (int rotation) => this;
+
+		public MlImage Build () => new MlImage ();
 	}
 }
