@@ -115,7 +115,7 @@ namespace Android.Content {
 
 		public Intent PutExtra (string name, IParcelable[]? value) => Put (name, value);
 
-		Intent Put (string name, object? value)
+		internal Intent Put (string name, object? value)
 		{
 			extras [name] = value;
 			return this;
