@@ -6,8 +6,6 @@ namespace SolretecSdk {
 
 	static class EntryPointClass {
 
-		const string EventHandler = "Lcom/solretec/mobileengage/api/event/EventHandler;";
-
 		internal static void Define ()
 		{
 			var c = JavaVM.Define ("com/zenlevo/solretectestbinding/EntryPoint");
@@ -19,14 +17,8 @@ namespace SolretecSdk {
 				.Method ("isAutomaticPushSendingEnabled.()Z", (self, a) => Sdk.Configuration.AutomaticPushSending)
 				.Method ("isGeofencingEnabled.()Z", (self, a) => Sdk.GeofencingEnabled)
 				.Method ("toggleGeoFencing.(Z)V", (self, a) => Sdk.GeofencingEnabled = (bool) a [0]!)
-				.Method ($"registerEventHandler.({EventHandler})V", (self, a) => {
-					Sdk.AddHandler ((JavaObject) a [0]!, silentMessages: false);
-					return null;
-				})
-				.Method ($"registerSilentMessageEventHandler.({EventHandler})V", (self, a) => {
-					Sdk.AddHandler ((JavaObject) a [0]!, silentMessages: true);
-					return null;
-				})
+				.Keeps ("registerEventHandler", Callback.NotificationEvent)
+				.Keeps ("registerSilentMessageEventHandler", Callback.SilentMessageEvent)
 				.Method ("handleMessage.(Lcom/google/firebase/messaging/FirebaseMessagingService;Lcom/google/firebase/messaging/RemoteMessage;)Z", (self, a) =>
 					Notifications.Handle ((JavaObject) a [1]!));
 		}

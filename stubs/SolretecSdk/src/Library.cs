@@ -6,6 +6,7 @@ namespace SolretecSdk {
 
 		static Library ()
 		{
+			ApiClasses.Define ();
 			SolretecClass.Define ();
 			ConfigClasses.Define ();
 			EntryPointClass.Define ();

@@ -1,7 +1,7 @@
 // Stand-in for the notifications the SDK shows for its push messages, and for opening one. An SDK message
 // carries in its data "title" and "body" (the notification), "event" and "payload" (the event name and the
 // JSON text the event handlers get when the notification is opened). A message with an event and no title is
-// silent: its event goes at once to the silent-message handlers. A message with neither is not the SDK's.
+// silent: its event goes at once to the silent-message event handler. A message with neither is not the SDK's.
 using System.Collections.Generic;
 using Jvm;
 
@@ -22,7 +22,7 @@ namespace SolretecSdk {
 
 		/// <summary>
 		/// Opens the notification shown last, as a tap does: it leaves the shown ones and its event reaches
-		/// the registered event handlers. False when none is shown.
+		/// the notification event handler. False when none is shown.
 		/// </summary>
 		public static bool OpenLast ()
 		{
@@ -33,7 +33,8 @@ namespace SolretecSdk {
 				notification = shown [^1];
 				shown.RemoveAt (shown.Count - 1);
 			}
-			Deliver (notification.Event, notification.Payload, silentMessages: false);
+			if (notification.Event != null)
+				Sdk.Raise (Callback.NotificationEvent, notification.Event, notification.Payload);
 			return true;
 		}
 
@@ -46,17 +47,10 @@ namespace SolretecSdk {
 					shown.Add (new Notification (title, Get ("body"), Get ("event"), Get ("payload")));
 				return true;
 			}
-			Deliver (Get ("event"), Get ("payload"), silentMessages: true);
-			return Get ("event") != null;
-		}
-
-		static void Deliver (string? eventName, string? payload, bool silentMessages)
-		{
-			if (eventName == null)
-				return;
-			var json = JavaVM.New ("org/json/JSONObject", "(Ljava/lang/String;)V", payload ?? "{}");
-			foreach (var handler in Sdk.Handlers (silentMessages))
-				JavaVM.Call (handler, "handleEvent.(Landroid/content/Context;Ljava/lang/String;Lorg/json/JSONObject;)V", Sdk.Configuration.Application, eventName, json);
+			if (Get ("event") is not { } eventName)
+				return false;
+			Sdk.Raise (Callback.SilentMessageEvent, eventName, Get ("payload"));
+			return true;
 		}
 	}
 }

@@ -1,6 +1,9 @@
-// Stand-in for the SDK's Java class com.solretec.Solretec (a Kotlin object): setup, contact and custom events.
-using System;
+// Stand-in for the SDK's Java classes com.solretec.Solretec (a Kotlin object: setup, contact, custom events,
+// deep links and the sub-APIs), com.solretec.di.SolretecDependencyInjection (a Kotlin object handing out the
+// API objects) and com.solretec.di.SolretecComponentKt (whether the SDK is set up; its tear-down).
+using System.Linq;
 using Jvm;
+using static SolretecSdk.ApiClasses;
 
 namespace SolretecSdk {
 
@@ -9,26 +12,38 @@ namespace SolretecSdk {
 		internal static void Define ()
 		{
 			var c = JavaVM.Define ("com/solretec/Solretec");
-			c.StaticField ("INSTANCE", new JavaObject (c));
-			c.Method ("setup.(Lcom/solretec/config/SolretecConfig;)V", (self, a) => Sdk.Configuration = (Configuration) ((JavaObject) a [0]!).Value!);
-			WithAndWithoutListener (c, "setContact", "ILjava/lang/String;", a => Sdk.Contact = new Contact ((int) a [0]!, (string?) a [1]));
-			WithAndWithoutListener (c, "clearContact", "", a => Sdk.Contact = null);
-			WithAndWithoutListener (c, "trackCustomEvent", "Ljava/lang/String;Ljava/util/Map;", a => Sdk.Track ((string) a [0]!, (JavaObject?) a [1]));
+			c.StaticField ("INSTANCE", new JavaObject (c))
+				.Method ("setup.(Lcom/solretec/config/SolretecConfig;)V", (self, a) => {
+					Sdk.Configuration = (Configuration) ((JavaObject) a [0]!).Value!;
+					return Sdk.IsSetUp = true;
+				})
+				.WithListener ("setContact", "ILjava/lang/String;", SetContact)
+				.WithListener ("setAuthenticatedContact", "ILjava/lang/String;", SetAuthenticatedContact)
+				.WithListener ("clearContact", "", ClearContact)
+				.WithListener ("trackCustomEvent", "Ljava/lang/String;Ljava/util/Map;", a => Sdk.Track ((string) a [0]!, (JavaObject?) a [1]))
+				.WithListener ("trackDeepLink", "Landroid/app/Activity;Landroid/content/Intent;", TrackDeepLink);
+			Getters (c, "get", "Config", "Geofence", "InApp", "MessageInbox", "OnEventAction", "Predict", "Push");
+
+			var di = JavaVM.Define ("com/solretec/di/SolretecDependencyInjection");
+			di.StaticField ("INSTANCE", new JavaObject (di));
+			Getters (di, "", "DeepLinkApi", "EventServiceApi", "Geofence", "InApp", "MessageInbox", "MobileEngageApi", "OnEventAction", "Predict", "PredictRestrictedApi", "Push");
+
+			JavaVM.Define ("com/solretec/di/SolretecComponentKt")
+				.Method ("isSolretecComponentSetup.()Z", (self, a) => Sdk.IsSetUp)
+				.Method ("tearDownSolretecComponent.()V", (self, a) => {
+					Sdk.Configuration = new ();
+					return Sdk.IsSetUp = false;
+				});
 		}
 
-		// The overload that ends with a completion listener does the same, then tells the listener (no error).
-		static void WithAndWithoutListener (JavaClass c, string name, string parameters, Action<object?[]> call)
+		// Static getters of the API objects: "Push" is getPush/push returning the com/solretec/push/PushApi.
+		static void Getters (JavaClass c, string prefix, params string[] apis)
 		{
-			c.Method ($"{name}.({parameters})V", (self, a) => {
-				call (a);
-				return null;
-			});
-			c.Method ($"{name}.({parameters}Lcom/solretec/core/api/result/CompletionListener;)V", (self, a) => {
-				call (a);
-				if (a [^1] is { } listener)
-					JavaVM.Call (listener, "onCompleted.(Ljava/lang/Throwable;)V", new object? [] { null });
-				return null;
-			});
+			foreach (var api in apis) {
+				var @interface = Apis.Keys.Single (i => i.EndsWith ("/" + api) || i.EndsWith ("/" + api + "Api"));
+				var name = prefix == "" ? char.ToLowerInvariant (api [0]) + api [1..] : prefix + api;
+				c.Method ($"{name}.()L{@interface};", (self, a) => Apis [@interface]);
+			}
 		}
 	}
 }

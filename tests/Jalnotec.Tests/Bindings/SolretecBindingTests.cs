@@ -13,7 +13,7 @@ using Xunit;
 namespace Jalnotec.Tests.Bindings
 {
     // The SDK stand-in keeps its state in statics: each test reads back only values it set itself.
-    public class SolretecBindingTests
+    public partial class SolretecBindingTests
     {
         [Fact]
         public async Task SetupThroughTheAsyncHelperTakesTheBuiltConfiguration()

@@ -1,6 +1,7 @@
 // Stand-in for Java.Lang.Integer (the JVM stand-in keeps an Integer as a boxed int).
 using System;
 using Android.Runtime;
+using Jvm;
 
 namespace Java.Lang {
 
@@ -10,5 +11,13 @@ namespace Java.Lang {
 		internal Integer (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
 		{
 		}
+
+		[Register (".ctor", "(I)V", "")]
+		public Integer (int value) : base (JavaVM.NewRef (value), JniHandleOwnership.TransferLocalRef)
+		{
+		}
+
+		[Register ("intValue", "()I", "")]
+		public int IntValue () => (int) JavaVM.Resolve (Handle)!;
 	}
 }
