@@ -88,11 +88,7 @@ namespace Jalnotec.Tests.Bindings
         {
             var handler = new EventRecorder();
             EntryPoint.Instance.RegisterEventHandler(handler);
-            var message = new RemoteMessage.Builder("app")
-                .AddData("title", "Offers")
-                .AddData("event", "navigate")
-                .AddData("payload", "{\"url\": \"/offers/1\"}")
-                .Build();
+            var message = Message(("title", "Offers"), ("event", "navigate"), ("payload", "{\"url\": \"/offers/1\"}"));
 
             Assert.True(EntryPoint.Instance.HandleMessage(new FirebaseMessagingService(), message));
             Assert.True(Notifications.OpenLast());

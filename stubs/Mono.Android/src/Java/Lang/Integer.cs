@@ -12,12 +12,10 @@ namespace Java.Lang {
 		{
 		}
 
-		[Register (".ctor", "(I)V", "")]
 		public Integer (int value) : base (JavaVM.NewRef (value), JniHandleOwnership.TransferLocalRef)
 		{
 		}
 
-		[Register ("intValue", "()I", "")]
 		public int IntValue () => (int) JavaVM.Resolve (Handle)!;
 	}
 }
