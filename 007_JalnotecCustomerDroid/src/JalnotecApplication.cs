@@ -56,6 +56,7 @@ namespace Jalnotec.Customer.Droid
             // The returned task is not awaited, so the IoC and view model setup below can run
             // before Solretec setup completes.
             InitSolretec();
+            CreatePushNotificatonChannel();
 
             try
             {
@@ -88,6 +89,7 @@ namespace Jalnotec.Customer.Droid
             .MobileEngage()
             .Build();
             await Com.Solretec.SolretecAsyncStatic.Setup(this,solretecConfig);
+            Com.Zenlevo.Solretectestbinding.EntryPoint.Instance.RegisterEventHandler(this);
         }
 
         private void CreatePushNotificatonChannel()
