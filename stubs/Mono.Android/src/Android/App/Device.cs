@@ -1,8 +1,8 @@
 // Stand-in for the Android device and system the app runs on: one phone, kept in memory, that a host drives.
 // It holds what the system keeps for an app: the SDK level, the screen, the storage folder, runtime
-// permissions and the pending permission prompt, the network state, the installed apps, the activities
-// started and the toasts, dialogs and snackbars shown, the notification channels, the registered
-// broadcast receivers and the system services.
+// permissions and the pending permission prompt, the network state, the camera's view, the installed apps,
+// the activities started and the toasts, dialogs and snackbars shown, the notification channels, the
+// registered broadcast receivers and the system services.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -62,6 +62,11 @@ namespace Android.App {
 		}
 
 		public static event EventHandler? NetworkChanged;
+
+		/// <summary>
+		/// The image file the camera sees; the host sets it.
+		/// </summary>
+		public static string? CameraImageFile { get; set; }
 
 		/// <summary>
 		/// The activities of other apps, each with the intents it answers.

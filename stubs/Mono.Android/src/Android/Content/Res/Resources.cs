@@ -55,6 +55,8 @@ namespace Android.Content.Res {
 
 		public string GetString (int id) => Regex.Replace (Value (id, "string"), @"\\(.)", m => m.Groups [1].Value == "n" ? "\n" : m.Groups [1].Value);
 
+		public string GetResourceEntryName (int resid) => NameOf (resid).Name;
+
 		public float GetDimension (int id) => ParseDimension (Value (id, "dimen"));
 
 		public void GetValue (int id, TypedValue outValue, bool resolveRefs) =>

@@ -1,0 +1,148 @@
+// Stands in for the device's display: what the user sees of the app, printed as plain lines. The activity in
+// front (`screen <type>`), the action bar's title when shown, its window's views as an indented tree (type, #id,
+// "text", url= of a web view, checked, gone/invisible; the children of a hidden view are not shown), the dialogs
+// and snackbars showing over it and the permission prompt, or `closed` once the app has ended; then the
+// notifications in the shade, and the toasts and the intents for other apps since the last screen. `end` closes
+// each screen.
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using Android.App;
+using Android.Views;
+using Android.Webkit;
+using Android.Widget;
+using AndroidX.AppCompat.App;
+using SolretecSdk;
+
+namespace AndroidHost
+{
+    public sealed class Screen
+    {
+        private readonly Launcher launcher;
+        private int toastsSeen;
+        private int startsSeen;
+
+        public Screen(Launcher launcher)
+        {
+            this.launcher = launcher;
+        }
+
+        /// <summary>
+        /// The views shown, the given one and those under it, in tree order.
+        /// </summary>
+        public static IEnumerable<View> Shown(View view)
+        {
+            if (view.Visibility != ViewStates.Visible)
+            {
+                yield break;
+            }
+            yield return view;
+            if (view is ViewGroup group)
+            {
+                for (int i = 0; i < group.ChildCount; i++)
+                {
+                    foreach (var child in Shown(group.GetChildAt(i)))
+                    {
+                        yield return child;
+                    }
+                }
+            }
+        }
+
+        public static string IdName(View view) => view.Id == View.NoId ? null : view.Resources.GetResourceEntryName(view.Id);
+
+        public void Print()
+        {
+            if (launcher.Top is not { } activity)
+            {
+                Console.WriteLine("closed");
+            }
+            else
+            {
+                Console.WriteLine($"screen {activity.GetType().Name}");
+                if (activity is AppCompatActivity { SupportActionBar.IsShowing: true } compat)
+                {
+                    Console.WriteLine($"title {Quote(compat.SupportActionBar.Title)}");
+                }
+                Print(activity.Window.DecorView, 1);
+                foreach (var dialog in Device.Dialogs)
+                {
+                    var buttons = dialog is AlertDialog alert ? Button(alert.GetButton(-1), "ok") + Button(alert.GetButton(-2), "cancel") : "";
+                    Console.WriteLine($"dialog {Quote(dialog.Title)} {Quote(dialog.Message)}{buttons}");
+                }
+                foreach (var snackbar in Device.Snackbars)
+                {
+                    Console.WriteLine($"snackbar {Quote(snackbar.Text)}{Button(snackbar.View.GetChildAt(1), "ok")}");
+                }
+                if (Device.PermissionPrompt is { } prompt)
+                {
+                    Console.WriteLine($"prompt {string.Join(' ', prompt.Permissions)}");
+                }
+            }
+            foreach (var notification in Notifications.Shown)
+            {
+                Console.WriteLine($"notification {Quote(notification.Title)} {Quote(notification.Body)}");
+            }
+            foreach (var toast in Device.Toasts.Skip(toastsSeen))
+            {
+                Console.WriteLine($"toast {Quote(toast)}");
+            }
+            toastsSeen = Device.Toasts.Count;
+            foreach (var started in Device.StartedActivities.Skip(startsSeen).Where(s => !Launcher.IsAppActivity(s.Intent)))
+            {
+                Console.WriteLine($"intent {(started.RequestCode != null ? "for result " : "")}{started.Intent}");
+            }
+            startsSeen = Device.StartedActivities.Count;
+            Console.WriteLine("end");
+        }
+
+        private static void Print(View view, int depth)
+        {
+            var line = new string(' ', 2 * depth) + view.GetType().Name;
+            if (IdName(view) is { } id)
+            {
+                line += " #" + id;
+            }
+            if (view is TextView { Text.Length: > 0 } text)
+            {
+                line += " " + Quote(text.Text);
+            }
+            if (view is WebView { Url: { } url })
+            {
+                line += " url=" + url;
+            }
+            if (view is CompoundButton { Checked: true } or CheckedTextView { Checked: true })
+            {
+                line += " checked";
+            }
+            if (view.Visibility != ViewStates.Visible)
+            {
+                line += view.Visibility == ViewStates.Gone ? " gone" : " invisible";
+            }
+            Console.WriteLine(line);
+            if (view is ViewGroup group && view.Visibility == ViewStates.Visible)
+            {
+                for (int i = 0; i < group.ChildCount; i++)
+                {
+                    Print(group.GetChildAt(i), depth + 1);
+                }
+            }
+        }
+
+        private static string Button(View button, string name) => button is TextView text ? $" [{name}: {text.Text}]" : "";
+
+        /// <summary>
+        /// A text in double quotes, on one line: quotes, backslashes, line breaks and characters that don't print
+        /// are escaped as in C#.
+        /// </summary>
+        private static string Quote(string text) => "\"" + string.Concat((text ?? "").Select(c => c switch
+        {
+            '"' => "\\\"",
+            '\\' => "\\\\",
+            '\n' => "\\n",
+            _ when char.IsControl(c) || char.GetUnicodeCategory(c) == UnicodeCategory.PrivateUse => $"\\u{(int)c:X4}",
+            _ => c.ToString(),
+        })) + "\"";
+    }
+}
