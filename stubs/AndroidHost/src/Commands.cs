@@ -11,6 +11,7 @@ using Android.App;
 using Android.Views;
 using Android.Webkit;
 using AndroidX.AppCompat.App;
+using Firebase.Analytics;
 using Firebase.Messaging;
 using SolretecSdk;
 
@@ -40,6 +41,11 @@ namespace AndroidHost
                     throw new CommandException("no notification is shown");
                 }
             },
+            ["state sdk"] = (_, _) => State("sdk", [$"token {Sdk.PushToken ?? "none"}", $"contact {(Sdk.Contact is { } c ? $"{c.FieldId} {c.Value}" : "none")}",
+                ..Sdk.Events.Select(e => $"event {e.Name} {JsonSerializer.Serialize(e.Attributes)}")]),
+            ["state analytics"] = (_, _) => State("analytics", [$"collection {(FirebaseAnalytics.GetInstance(null).CollectionEnabled ? "on" : "off")}",
+                ..FirebaseAnalytics.GetInstance(null).Events.Select(e => $"event {e.Name} {JsonSerializer.Serialize(e.Parameters)}")]),
+            ["state page"] = (launcher, _) => State("page", ShownWebView(launcher).EvaluatedScripts.Select(script => "script " + script)),
             ["camera"] = (_, file) => Device.CameraImageFile = File.Exists(file) ? Path.GetFullPath(file) : throw new CommandException($"no file {file}"),
             ["quit"] = (launcher, _) => launcher.Quit(),
         };
@@ -112,9 +118,21 @@ namespace AndroidHost
             {
                 throw new CommandException("js <function> [args]");
             }
-            var webView = Screen.Shown(launcher.Top.Window.DecorView).OfType<WebView>().FirstOrDefault()
-                ?? throw new CommandException("no web view is shown");
-            webView.CallJavascriptInterface("consumer", words[0], words[1..]);
+            ShownWebView(launcher).CallJavascriptInterface("consumer", words[0], words[1..]);
+        }
+
+        private static WebView ShownWebView(Launcher launcher) =>
+            Screen.Shown(launcher.Top.Window.DecorView).OfType<WebView>().FirstOrDefault() ?? throw new CommandException("no web view is shown");
+
+        /// <summary>
+        /// What the device keeps of a part, one line each, led by the part's name.
+        /// </summary>
+        private static void State(string part, IEnumerable<string> lines)
+        {
+            foreach (var line in lines)
+            {
+                Console.WriteLine($"{part} {line}");
+            }
         }
 
         /// <summary>

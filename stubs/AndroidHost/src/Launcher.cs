@@ -44,11 +44,22 @@ namespace AndroidHost
         public static bool IsAppActivity(Intent intent) =>
             intent.Component != null && typeof(Activity).IsAssignableFrom(Type.GetType(intent.Component.ClassName));
 
-        public void Start()
+        /// <summary>
+        /// Starts the app's process and its launcher activity. With a push (its JSON as `push message` takes it),
+        /// the process starts for that push, which arrives while no activity shows; once the app is idle the user
+        /// opens its notification, and that starts the launcher activity.
+        /// </summary>
+        public void Start(string push)
         {
             IsRunning = true;
             application = (Application)Activator.CreateInstance(appTypes.Single(t => t.IsDefined(typeof(ApplicationAttribute))));
             Program.Guard(application.OnCreate);
+            if (push != null)
+            {
+                Program.Guard(() => Commands.Run(this, "push message " + push));
+                Settle();
+                Program.Guard(() => Commands.Run(this, "open notification"));
+            }
             var main = appTypes.Single(t => t.GetCustomAttribute<ActivityAttribute>()?.MainLauncher == true);
             Launch(main, new Intent(application, main));
         }

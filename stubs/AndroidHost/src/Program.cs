@@ -1,7 +1,8 @@
 // Stands in for the device's system and launcher: it gives the app its storage, starts it on its UI thread, shows
 // its screen after start and after each command read from standard input, until the app ends.
-//   dotnet run --project stubs/AndroidHost -- [--storage <folder>]
+//   dotnet run --project stubs/AndroidHost -- [--storage <folder>] [--from-push <json>]
 // The storage folder holds the app's files (its personal folder is files/ inside it); default ~/.android-device.
+// --from-push: the app starts because the user opened the notification of that push (see Launcher.Start).
 using System;
 using System.Collections.Concurrent;
 using System.IO;
@@ -22,6 +23,7 @@ namespace AndroidHost
             {
                 Device.StorageFolder = Path.GetFullPath(args[storage + 1]);
             }
+            int push = Array.IndexOf(args, "--from-push");
             // The app's personal folder (SpecialFolder.Personal, on Linux the XDG documents folder).
             var files = Path.Combine(Device.StorageFolder, "files");
             Directory.CreateDirectory(files);
@@ -41,7 +43,7 @@ namespace AndroidHost
             SynchronizationContext.SetSynchronizationContext(loop);
             var launcher = new Launcher(loop, Assembly.Load(App));
             var screen = new Screen(launcher);
-            launcher.Start();
+            launcher.Start(push >= 0 ? args[push + 1] : null);
             launcher.Settle();
             screen.Print();
             while (launcher.IsRunning)

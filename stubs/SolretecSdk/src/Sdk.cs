@@ -41,10 +41,11 @@ namespace SolretecSdk {
 		static readonly ConcurrentDictionary<Callback, JavaObject> callbacks = new ();
 
 		internal static readonly string HardwareId = Guid.NewGuid ().ToString ();
-		internal static string? PushToken;
 		internal static bool GeofencingEnabled, InAppPaused;
 
 		public static bool IsSetUp { get; internal set; }
+
+		public static string? PushToken { get; internal set; }
 
 		public static bool InitialEnterTriggerEnabled { get; internal set; }
 

@@ -18,10 +18,12 @@ namespace Jalnotec.Tests.App
         private readonly Process process;
         private readonly BlockingCollection<string> lines = new();
         private readonly StringBuilder errors = new();
+        private readonly (string Name, string Value)[] environment;
 
-        private HostSession(string storage, (string Name, string Value)[] environment)
+        private HostSession(string storage, string[] options, (string Name, string Value)[] environment)
         {
             Storage = storage;
+            this.environment = environment;
             var start = new ProcessStartInfo(Environment.GetEnvironmentVariable("DOTNET_HOST_PATH") ?? "dotnet")
             {
                 ArgumentList = { "exec", Path.Combine(AppContext.BaseDirectory, "AndroidHost.dll"), "--storage", storage },
@@ -30,6 +32,10 @@ namespace Jalnotec.Tests.App
                 RedirectStandardError = true,
                 StandardOutputEncoding = Encoding.UTF8,
             };
+            foreach (var option in options)
+            {
+                start.ArgumentList.Add(option);
+            }
             foreach (var (name, value) in environment)
             {
                 start.Environment[name] = value;
@@ -64,7 +70,12 @@ namespace Jalnotec.Tests.App
         public string Screen { get; private set; }
 
         public static HostSession Start(params (string Name, string Value)[] environment) =>
-            new HostSession(Path.Combine(Path.GetTempPath(), "jalnotec-tests", Guid.NewGuid().ToString("N")), environment);
+            new HostSession(Path.Combine(Path.GetTempPath(), "jalnotec-tests", Guid.NewGuid().ToString("N")), [], environment);
+
+        /// <summary>
+        /// The app started again on this device's storage, with the same environment and the given host options.
+        /// </summary>
+        public HostSession StartAgain(params string[] options) => new HostSession(Storage, options, environment);
 
         public string Send(string command)
         {
