@@ -1,9 +1,14 @@
 // Stand-in for Android.Webkit.CookieManager (android.webkit.CookieManager) and the old CookieSyncManager: the
-// WebView's cookies, kept in memory per host. A cookie set with an expiry in the past, or Max-Age 0, is removed.
+// WebView's cookies per host, each with its expiry, kept in the device's storage (app_webview/Cookies.json under
+// Device.StorageFolder): read at first use, written on every change and on Flush. A cookie set with an expiry in
+// the past, or Max-Age 0, is removed; one whose expiry has passed is no longer given out.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
+using System.IO;
 using System.Linq;
+using System.Text.Json;
+using Android.App;
 using Android.Content;
 using Android.Runtime;
 
@@ -12,8 +17,9 @@ namespace Android.Webkit {
 	[Register ("android/webkit/CookieManager", DoNotGenerateAcw=true)]
 	public partial class CookieManager : Java.Lang.Object {
 
-		readonly Dictionary<string, Dictionary<string, string>> cookies = new ();
 		readonly HashSet<WebView> thirdPartyAccepted = new ();
+		Dictionary<string, Dictionary<string, Cookie>> cookies = new ();
+		string? folder;
 		bool accept = true;
 
 		CookieManager ()
@@ -41,8 +47,10 @@ namespace Android.Webkit {
 		/// </summary>
 		public string? GetCookie (string url)
 		{
-			lock (cookies)
-				return cookies.TryGetValue (new Uri (url).Host, out var jar) && jar.Count > 0 ? string.Join ("; ", jar.Select (c => $"{c.Key}={c.Value}")) : null;
+			lock (this) {
+				var live = Jar ().GetValueOrDefault (new Uri (url).Host)?.Where (c => !(c.Value.Expires <= DateTimeOffset.UtcNow)).ToList ();
+				return live?.Count > 0 ? string.Join ("; ", live.Select (c => $"{c.Key}={c.Value.Value}")) : null;
+			}
 		}
 
 		/// <summary>
@@ -56,23 +64,44 @@ namespace Android.Webkit {
 			int eq = parts [0].IndexOf ('=');
 			if (eq <= 0)
 				return;
-			bool expired = parts.Skip (1).Any (p =>
-				p.StartsWith ("max-age=", StringComparison.OrdinalIgnoreCase) && int.TryParse (p [8..], out var age) && age <= 0
-				|| p.StartsWith ("expires=", StringComparison.OrdinalIgnoreCase) && DateTimeOffset.TryParse (p [8..], CultureInfo.InvariantCulture, out var at) && at <= DateTimeOffset.UtcNow);
-			lock (cookies) {
+			string? Attribute (string name) => parts.Skip (1).FirstOrDefault (p => p.StartsWith (name + "=", StringComparison.OrdinalIgnoreCase))? [(name.Length + 1)..];
+			DateTimeOffset? expires = int.TryParse (Attribute ("max-age"), out var age) ? DateTimeOffset.UtcNow.AddSeconds (age)
+				: DateTimeOffset.TryParse (Attribute ("expires"), CultureInfo.InvariantCulture, out var at) ? at : null;
+			lock (this) {
 				var host = new Uri (url).Host;
-				if (!cookies.TryGetValue (host, out var jar))
+				if (!Jar ().TryGetValue (host, out var jar))
 					cookies [host] = jar = new ();
-				if (expired)
+				if (expires <= DateTimeOffset.UtcNow)
 					jar.Remove (parts [0] [..eq]);
 				else
-					jar [parts [0] [..eq]] = parts [0] [(eq + 1)..];
+					jar [parts [0] [..eq]] = new Cookie (parts [0] [(eq + 1)..], expires);
+				Flush ();
 			}
 		}
 
 		public void Flush ()
 		{
+			lock (this) {
+				var file = Jarfile ();
+				Directory.CreateDirectory (Path.GetDirectoryName (file)!);
+				File.WriteAllText (file, JsonSerializer.Serialize (Jar ()));
+			}
 		}
+
+		// The cookies of the device's current storage, read from there at first use.
+		Dictionary<string, Dictionary<string, Cookie>> Jar ()
+		{
+			if (folder != Device.StorageFolder) {
+				folder = Device.StorageFolder;
+				var file = Jarfile ();
+				cookies = File.Exists (file) ? JsonSerializer.Deserialize<Dictionary<string, Dictionary<string, Cookie>>> (File.ReadAllText (file))! : new ();
+			}
+			return cookies;
+		}
+
+		static string Jarfile () => Path.Combine (Device.StorageFolder, "app_webview", "Cookies.json");
+
+		sealed record Cookie (string Value, DateTimeOffset? Expires);
 	}
 
 	[Register ("android/webkit/CookieSyncManager", DoNotGenerateAcw=true)]

@@ -1,6 +1,7 @@
 // Stand-in for Android.Webkit's WebViewClient and WebChromeClient (their default answers: load everything, keep
-// nothing else, deny page permission requests) and the types of their callbacks: IWebResourceRequest,
-// WebResourceResponse, PermissionRequest (keeps the page's answer), FileChooserParams and IValueCallback.
+// nothing else, deny page permission requests) and the types of their callbacks: IWebResourceRequest (with the
+// WebView's own request: address, gesture, redirect), WebResourceResponse, PermissionRequest (keeps the page's
+// answer), FileChooserParams and IValueCallback.
 using System;
 using System.IO;
 using Android.Graphics;
@@ -58,6 +59,17 @@ namespace Android.Webkit {
 		Android.Net.Uri? Url { get; }
 
 		bool HasGesture { get; }
+
+		bool IsRedirect { get; }
+	}
+
+	sealed class WebResourceRequest (string url, bool hasGesture, bool isRedirect) : Java.Lang.Object, IWebResourceRequest {
+
+		public Android.Net.Uri? Url { get; } = Android.Net.Uri.Parse (url);
+
+		public bool HasGesture => hasGesture;
+
+		public bool IsRedirect => isRedirect;
 	}
 
 	public partial interface IValueCallback : IJavaObject, IJavaPeerable {

@@ -1,12 +1,21 @@
 // Stand-in for Android.Webkit.WebView (android.webkit.WebView), its settings and back/forward list: a browser
-// without rendering. It keeps its settings, clients, JavaScript interfaces and scripts run; LoadUrl navigates
-// (the address becomes current and enters the history), Save/RestoreState keep that history in a Bundle.
-// Fetching pages, with the client callbacks, is the device's network part.
+// without rendering. It keeps its settings, clients, JavaScript interfaces and scripts run. A navigation (LoadUrl,
+// a link the user follows, GoBack) runs on the UI thread's synchronization context: it GETs the page over HTTP with
+// the CookieManager's cookies, stores the cookies the server sets, follows redirects (asking the client first), and
+// commits the final address to the history with the client callbacks in Android's order. Non-HTTP(S) addresses
+// go only to the client; a page that can't be fetched commits empty (the error page). Save/RestoreState keep the
+// history in a Bundle.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
+using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Http;
 using System.Reflection;
+using System.Text.RegularExpressions;
+using System.Threading;
+using Android.App;
 using Android.Content;
 using Android.OS;
 using Android.Print;
@@ -22,8 +31,12 @@ namespace Android.Webkit {
 
 		const string HistoryKey = "WebView.history", IndexKey = "WebView.index";
 
+		static readonly HttpClient http = new (new SocketsHttpHandler { AllowAutoRedirect = false, UseCookies = false });
+		static readonly Regex titleTag = new ("<title>(.*?)</title>", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+
 		readonly List<string> history = new ();
-		int index = -1;
+		int index = -1, navigations;
+		string? pending;
 
 		public WebView (Context context, IAttributeSet? attrs) : base (context, attrs)
 		{
@@ -39,7 +52,10 @@ namespace Android.Webkit {
 
 		public IList<string> EvaluatedScripts { get; } = new List<string> ();
 
-		public string? Url => index < 0 ? null : history [index];
+		/// <summary>
+		/// The address being loaded by the app (LoadUrl, GoBack), else the current page's.
+		/// </summary>
+		public string? Url => pending ?? (index < 0 ? null : history [index]);
 
 		public string? Title { get; private set; }
 
@@ -64,20 +80,79 @@ namespace Android.Webkit {
 
 		public void EvaluateJavascript (string script, IValueCallback? resultCallback) => EvaluatedScripts.Add (script);
 
-		public void LoadUrl (string url)
-		{
-			history.RemoveRange (index + 1, history.Count - index - 1);
-			history.Add (url);
-			index++;
-			Title = null;
-		}
+		public void LoadUrl (string url) => Navigate (url, index + 1, false, true);
+
+		/// <summary>
+		/// The user taps a link of the page (a relative address is taken from the page's): the client may take
+		/// the navigation over, else it loads.
+		/// </summary>
+		public void FollowLink (string url) => Navigate (Url == null ? url : new System.Uri (new System.Uri (Url), url).AbsoluteUri, index + 1, true, false);
 
 		public bool CanGoBack () => index > 0;
 
 		public void GoBack ()
 		{
 			if (CanGoBack ())
-				index--;
+				Navigate (history [index - 1], index - 1, false, true);
+		}
+
+		// A newer navigation drops an older one that has not committed.
+		void Navigate (string url, int entry, bool gesture, bool byApp)
+		{
+			int navigation = ++navigations;
+			pending = byApp ? url : null;
+			var ui = SynchronizationContext.Current;
+			if (ui == null)
+				Load (navigation, url, entry, gesture, byApp);
+			else
+				ui.Post (_ => Load (navigation, url, entry, gesture, byApp), null);
+		}
+
+		void Load (int navigation, string url, int entry, bool gesture, bool byApp)
+		{
+			string? page = null;
+			for (bool redirect = false; navigation == navigations; redirect = true) {
+				bool web = url.StartsWith ("http://", StringComparison.OrdinalIgnoreCase) || url.StartsWith ("https://", StringComparison.OrdinalIgnoreCase);
+				if ((redirect || !byApp || !web) && WebViewClient.ShouldOverrideUrlLoading (this, new WebResourceRequest (url, gesture, redirect))) {
+					pending = null;
+					return;
+				}
+				if (!web || !Device.IsConnected)
+					break;
+				if (!redirect && WebViewClient.ShouldInterceptRequest (this, new WebResourceRequest (url, gesture, false))?.Data is { } data) {
+					page = new StreamReader (data).ReadToEnd ();
+					break;
+				}
+				try {
+					using var request = new HttpRequestMessage (HttpMethod.Get, url);
+					if (CookieManager.Instance.GetCookie (url) is { } cookie)
+						request.Headers.Add ("Cookie", cookie);
+					using var response = http.Send (request);
+					foreach (var setCookie in response.Headers.TryGetValues ("Set-Cookie", out var values) ? values : [])
+						CookieManager.Instance.SetCookie (url, setCookie);
+					if ((int) response.StatusCode / 100 == 3 && response.Headers.Location is { } location) {
+						url = new System.Uri (new System.Uri (url), location).AbsoluteUri;
+						continue;
+					}
+					page = new StreamReader (response.Content.ReadAsStream ()).ReadToEnd ();
+				} catch (HttpRequestException) {
+				}
+				break;
+			}
+			if (navigation != navigations)
+				return;
+			if (entry > index) {
+				history.RemoveRange (entry, history.Count - entry);
+				history.Add (url);
+			} else
+				history [entry] = url;
+			index = entry;
+			pending = null;
+			Title = page != null && titleTag.Match (page) is { Success: true } title ? WebUtility.HtmlDecode (title.Groups [1].Value) : null;
+			WebViewClient.OnPageStarted (this, url, null);
+			WebViewClient.DoUpdateVisitedHistory (this, url, false);
+			WebChromeClient?.OnProgressChanged (this, 100);
+			WebViewClient.OnPageFinished (this, url);
 		}
 
 		public PrintDocumentAdapter CreatePrintDocumentAdapter () => new PrintDocumentAdapter (Url);
