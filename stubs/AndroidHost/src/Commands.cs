@@ -31,6 +31,7 @@ namespace AndroidHost
             ["allow"] = (_, _) => AnswerPrompt(true),
             ["deny"] = (_, _) => AnswerPrompt(false),
             ["js"] = CallPage,
+            ["link"] = (launcher, url) => ShownWebView(launcher).FollowLink(url),
             ["push token"] = (launcher, token) => launcher.CreateMessagingService().OnNewToken(token),
             ["push message"] = (launcher, json) => launcher.CreateMessagingService().OnMessageReceived(Message(json)),
             ["open notification"] = (_, _) =>
@@ -112,10 +113,11 @@ namespace AndroidHost
             {
                 throw new CommandException("js <function> [args]");
             }
-            var webView = Screen.Shown(launcher.Top.Window.DecorView).OfType<WebView>().FirstOrDefault()
-                ?? throw new CommandException("no web view is shown");
-            webView.CallJavascriptInterface("consumer", words[0], words[1..]);
+            ShownWebView(launcher).CallJavascriptInterface("consumer", words[0], words[1..]);
         }
+
+        private static WebView ShownWebView(Launcher launcher) =>
+            Screen.Shown(launcher.Top.Window.DecorView).OfType<WebView>().FirstOrDefault() ?? throw new CommandException("no web view is shown");
 
         /// <summary>
         /// A Firebase message whose data are the JSON object's members: a string as it is, any other value as its

@@ -1,9 +1,9 @@
 // Stands in for the device's display: what the user sees of the app, printed as plain lines. The activity in
 // front (`screen <type>`), the action bar's title when shown, its window's views as an indented tree (type, #id,
-// "text", url= of a web view, checked, gone/invisible; the children of a hidden view are not shown), the dialogs
-// and snackbars showing over it and the permission prompt, or `closed` once the app has ended; then the
-// notifications in the shade, and the toasts and the intents for other apps since the last screen. `end` closes
-// each screen.
+// "text", image= size of an image view's picture, url= of a web view, checked, gone/invisible; the children of a
+// hidden view are not shown), the dialogs and snackbars showing over it and the permission prompt, or `closed` once
+// the app has ended; then the notifications in the shade, the marketing SDK's contact, and the analytics events,
+// toasts and intents for other apps since the last screen. `end` closes each screen.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -13,6 +13,7 @@ using Android.Views;
 using Android.Webkit;
 using Android.Widget;
 using AndroidX.AppCompat.App;
+using Firebase.Analytics;
 using SolretecSdk;
 
 namespace AndroidHost
@@ -21,6 +22,7 @@ namespace AndroidHost
     {
         private readonly Launcher launcher;
         private int toastsSeen;
+        private int eventsSeen;
         private int startsSeen;
 
         public Screen(Launcher launcher)
@@ -84,6 +86,16 @@ namespace AndroidHost
             {
                 Console.WriteLine($"notification {Quote(notification.Title)} {Quote(notification.Body)}");
             }
+            if (Sdk.Contact is { } contact)
+            {
+                Console.WriteLine($"contact {contact.FieldId} {Quote(contact.Value)}");
+            }
+            var analytics = FirebaseAnalytics.GetInstance(null).Events;
+            foreach (var (name, parameters) in analytics.Skip(eventsSeen))
+            {
+                Console.WriteLine($"analytics {name}{string.Concat(parameters.Select(p => $" {p.Key}={Quote(p.Value)}"))}");
+            }
+            eventsSeen = analytics.Count;
             foreach (var toast in Device.Toasts.Skip(toastsSeen))
             {
                 Console.WriteLine($"toast {Quote(toast)}");
@@ -107,6 +119,10 @@ namespace AndroidHost
             if (view is TextView { Text.Length: > 0 } text)
             {
                 line += " " + Quote(text.Text);
+            }
+            if (view is ImageView { Drawable: { } image })
+            {
+                line += $" image={image.IntrinsicWidth}x{image.IntrinsicHeight}";
             }
             if (view is WebView { Url: { } url })
             {

@@ -15,6 +15,7 @@ namespace Jalnotec.Tests.App
     {
         private static readonly TimeSpan Timeout = TimeSpan.FromSeconds(30);
 
+        private readonly (string Name, string Value)[] environment;
         private readonly Process process;
         private readonly BlockingCollection<string> lines = new();
         private readonly StringBuilder errors = new();
@@ -22,6 +23,7 @@ namespace Jalnotec.Tests.App
         private HostSession(string storage, (string Name, string Value)[] environment)
         {
             Storage = storage;
+            this.environment = environment;
             var start = new ProcessStartInfo(Environment.GetEnvironmentVariable("DOTNET_HOST_PATH") ?? "dotnet")
             {
                 ArgumentList = { "exec", Path.Combine(AppContext.BaseDirectory, "AndroidHost.dll"), "--storage", storage },
@@ -65,6 +67,11 @@ namespace Jalnotec.Tests.App
 
         public static HostSession Start(params (string Name, string Value)[] environment) =>
             new HostSession(Path.Combine(Path.GetTempPath(), "jalnotec-tests", Guid.NewGuid().ToString("N")), environment);
+
+        /// <summary>
+        /// The app started again on the same device, once this session has quit.
+        /// </summary>
+        public HostSession StartAgain() => new HostSession(Storage, environment);
 
         public string Send(string command)
         {

@@ -22,7 +22,7 @@ namespace Jalnotec.Tests.Droid
 
         private DroidApp()
         {
-            SynchronizationContext.SetSynchronizationContext(new UnturnedLoop());
+            SynchronizationContext.SetSynchronizationContext(new SynchronizationContext());
             Device.StorageFolder = Folder;
             new JalnotecApplication();
             Jalnotec.Customer.Droid.IoC.Register();
@@ -53,16 +53,6 @@ namespace Jalnotec.Tests.Droid
             IoCRegistrar.Container.Dispose();
             if (Directory.Exists(Folder))
                 Directory.Delete(Folder, true);
-        }
-
-        /// <summary>
-        /// A UI loop these tests never turn: what is posted to it (page loads among it) does not run.
-        /// </summary>
-        private sealed class UnturnedLoop : SynchronizationContext
-        {
-            public override void Post(SendOrPostCallback d, object state)
-            {
-            }
         }
     }
 }

@@ -38,23 +38,6 @@ namespace Jalnotec.Tests.Droid
             Directory.Delete(Device.StorageFolder, true);
         }
 
-        [Fact]
-        public void CookiesStayInTheDevicesStorage()
-        {
-            string folder = Path.Combine(Path.GetTempPath(), "jalnotec-tests", Guid.NewGuid().ToString("N"));
-            Device.StorageFolder = folder;
-            CookieManager.Instance.SetCookie("http://127.0.0.1/", "kept=1; Max-Age=3600");
-            CookieManager.Instance.SetCookie("http://127.0.0.1/", "gone=2");
-            CookieManager.Instance.SetCookie("http://127.0.0.1/", "gone=; Max-Age=0");
-
-            Device.StorageFolder = folder + "-other";
-            Assert.Null(CookieManager.Instance.GetCookie("http://127.0.0.1/"));
-            Device.StorageFolder = folder;
-
-            Assert.Equal("kept=1", CookieManager.Instance.GetCookie("http://127.0.0.1:8080/page"));
-            Directory.Delete(folder, true);
-        }
-
         private sealed class RecordingClient : WebViewClient
         {
             public readonly List<string> Calls = new List<string>();
