@@ -32,6 +32,7 @@ namespace AndroidHost
             ["allow"] = (_, _) => AnswerPrompt(true),
             ["deny"] = (_, _) => AnswerPrompt(false),
             ["js"] = CallPage,
+            ["link"] = (launcher, url) => ShownWebView(launcher).FollowLink(url),
             ["push token"] = (launcher, token) => launcher.CreateMessagingService().OnNewToken(token),
             ["push message"] = (launcher, json) => launcher.CreateMessagingService().OnMessageReceived(Message(json)),
             ["open notification"] = (_, _) =>
@@ -41,10 +42,8 @@ namespace AndroidHost
                     throw new CommandException("no notification is shown");
                 }
             },
-            ["state sdk"] = (_, _) => State("sdk", [$"token {Sdk.PushToken ?? "none"}", $"contact {(Sdk.Contact is { } c ? $"{c.FieldId} {c.Value}" : "none")}",
-                ..Sdk.Events.Select(e => $"event {e.Name} {JsonSerializer.Serialize(e.Attributes)}")]),
-            ["state analytics"] = (_, _) => State("analytics", [$"collection {(FirebaseAnalytics.GetInstance(null).CollectionEnabled ? "on" : "off")}",
-                ..FirebaseAnalytics.GetInstance(null).Events.Select(e => $"event {e.Name} {JsonSerializer.Serialize(e.Parameters)}")]),
+            ["state sdk"] = (_, _) => State("sdk", [$"token {Sdk.PushToken ?? "none"}", ..Sdk.Events.Select(e => "event " + Screen.Event(e.Name, e.Attributes))]),
+            ["state analytics"] = (_, _) => State("analytics", [$"collection {(FirebaseAnalytics.GetInstance(null).CollectionEnabled ? "on" : "off")}"]),
             ["state page"] = (launcher, _) => State("page", ShownWebView(launcher).EvaluatedScripts.Select(script => "script " + script)),
             ["camera"] = (_, file) => Device.CameraImageFile = File.Exists(file) ? Path.GetFullPath(file) : throw new CommandException($"no file {file}"),
             ["quit"] = (launcher, _) => launcher.Quit(),
@@ -121,9 +120,6 @@ namespace AndroidHost
             ShownWebView(launcher).CallJavascriptInterface("consumer", words[0], words[1..]);
         }
 
-        private static WebView ShownWebView(Launcher launcher) =>
-            Screen.Shown(launcher.Top.Window.DecorView).OfType<WebView>().FirstOrDefault() ?? throw new CommandException("no web view is shown");
-
         /// <summary>
         /// What the device keeps of a part, one line each, led by the part's name.
         /// </summary>
@@ -134,6 +130,9 @@ namespace AndroidHost
                 Console.WriteLine($"{part} {line}");
             }
         }
+
+        private static WebView ShownWebView(Launcher launcher) =>
+            Screen.Shown(launcher.Top.Window.DecorView).OfType<WebView>().FirstOrDefault() ?? throw new CommandException("no web view is shown");
 
         /// <summary>
         /// A Firebase message whose data are the JSON object's members: a string as it is, any other value as its

@@ -73,7 +73,7 @@ namespace Jalnotec.Tests.App
             new HostSession(Path.Combine(Path.GetTempPath(), "jalnotec-tests", Guid.NewGuid().ToString("N")), [], environment);
 
         /// <summary>
-        /// The app started again on this device's storage, with the same environment and the given host options.
+        /// The app started again on the same device, once this session has quit, with the given host options.
         /// </summary>
         public HostSession StartAgain(params string[] options) => new HostSession(Storage, options, environment);
 

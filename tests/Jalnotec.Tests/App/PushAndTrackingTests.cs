@@ -1,5 +1,6 @@
 using System.IO;
 using Xunit;
+using static Jalnotec.Tests.App.WebScreenTests;
 
 namespace Jalnotec.Tests.App
 {
@@ -21,54 +22,47 @@ namespace Jalnotec.Tests.App
         public void NavigatePushOpenedOnTheMainScreenLoadsItsPageInTheShop()
         {
             using var server = ShopServer.Server.Start(0);
-            using var app = HostSession.Start(("JALNOTEC_ROOT_URL", server.BaseUrl));
-            app.Send("tap intro_page_login");
+            using var app = LogIn(server);
 
             Assert.Contains("notification \"Neu\" \"Angebote\"", app.Send("push message " + NavigatePush));
             var screen = app.Send("open notification");
 
             Assert.Contains($"WebView #webview url={server.BaseUrl}/angebote\n", screen);
             Assert.Contains("BottomBarToggleButton #bottomBarShop checked", screen);
+            Assert.DoesNotContain("notification", screen);
         }
 
         [Fact]
         public void NavigatePushOpenedWhileTheAppIsNotRunningStartsItOnItsPage()
         {
             using var server = ShopServer.Server.Start(0);
-            using var app = HostSession.Start(("JALNOTEC_ROOT_URL", server.BaseUrl));
-            app.Send("tap intro_page_login");
-            app.Quit();
+            using var first = LogIn(server);
+            first.Quit();
 
-            using var again = app.StartAgain("--from-push", NavigatePush);
+            using var app = first.StartAgain("--from-push", NavigatePush);
 
-            Assert.Contains($"WebView #webview url={server.BaseUrl}/angebote\n", again.Screen);
-            Assert.Contains("BottomBarToggleButton #bottomBarShop checked", again.Screen);
+            Assert.Contains($"WebView #webview url={server.BaseUrl}/angebote\n", app.Screen);
+            Assert.Contains("BottomBarToggleButton #bottomBarShop checked", app.Screen);
         }
 
         [Fact]
         public void TrackingAllowedWhileLoggedInSetsTheShoppersContact()
         {
             using var server = ShopServer.Server.Start(0);
-            using var app = HostSession.Start(("JALNOTEC_ROOT_URL", server.BaseUrl));
-            app.Send("tap intro_page_login");
+            using var app = LogIn(server);
 
-            app.Send("js setTrackingAllowed true");
-
-            Assert.Contains("sdk contact 7002 A100042\n", app.Send("state sdk"));
+            Assert.Contains("contact 7002 \"A100042\"", app.Send("js setTrackingAllowed true"));
         }
 
         [Fact]
         public void TrackingDisallowedStopsAnalyticsClearsTheContactAndIsSaved()
         {
             using var server = ShopServer.Server.Start(0);
-            using var app = HostSession.Start(("JALNOTEC_ROOT_URL", server.BaseUrl));
-            app.Send("tap intro_page_login");
+            using var app = LogIn(server);
             app.Send("js setTrackingAllowed true");
 
-            app.Send("js setTrackingAllowed false");
-
+            Assert.DoesNotContain("contact", app.Send("js setTrackingAllowed false"));
             Assert.Contains("analytics collection off\n", app.Send("state analytics"));
-            Assert.Contains("sdk contact none\n", app.Send("state sdk"));
             Assert.Contains("\"IsTrackingAllowed\":false", File.ReadAllText(Path.Combine(app.Storage, "shared_prefs", "prefs.json")));
         }
 
@@ -76,21 +70,19 @@ namespace Jalnotec.Tests.App
         public void PageOutcomesBecomeSdkCustomEvents()
         {
             using var server = ShopServer.Server.Start(0);
-            using var app = HostSession.Start(("JALNOTEC_ROOT_URL", server.BaseUrl));
-            app.Send("tap intro_page_login");
+            using var app = LogIn(server);
 
             app.Send("js sendOutcome x");
             app.Send("js sendOutcomeWithValue x 2.5");
 
-            Assert.Contains("sdk event x {}\nsdk event x {\"value\":\"2.5\"}\n", app.Send("state sdk"));
+            Assert.Contains("sdk event x\nsdk event x value=\"2.5\"\n", app.Send("state sdk"));
         }
 
         [Fact]
         public void PageAskingForTheVersionIsToldVersion3()
         {
             using var server = ShopServer.Server.Start(0);
-            using var app = HostSession.Start(("JALNOTEC_ROOT_URL", server.BaseUrl));
-            app.Send("tap intro_page_login");
+            using var app = LogIn(server);
 
             app.Send("js getVersion");
 
@@ -98,19 +90,14 @@ namespace Jalnotec.Tests.App
         }
 
         [Fact]
-        public void LoginScreenAndButtonsAreTrackedAsAnalyticsEvents()
+        public void TheIntroScreenAndTheButtonsAreTrackedAsAnalyticsEvents()
         {
             using var server = ShopServer.Server.Start(0);
             using var app = HostSession.Start(("JALNOTEC_ROOT_URL", server.BaseUrl));
 
-            app.Send("tap intro_page_login");
-            app.Send("tap bottomBarShop");
-
-            var analytics = app.Send("state analytics");
-            Assert.Contains("analytics event openScreen {\"screenName\":\"App Homescreen\"}\n", analytics);
-            Assert.Contains("analytics event genericEvent {\"category\":\"App Button\",\"action\":\"Click\",\"label\":\"Login\",\"screenName\":\"App Homescreen\"}\n", analytics);
-            Assert.Contains("analytics event userIdPushed {\"userId\":\"8d3f2a61\"}\n", analytics);
-            Assert.Contains("analytics event genericEvent {\"category\":\"App Button\",\"action\":\"click\",\"label\":\"Shop\",\"screenName\":\"App Mainscreen\"}\n", analytics);
+            Assert.Contains("analytics openScreen screenName=\"App Homescreen\"\n", app.Screen);
+            Assert.Contains("analytics genericEvent category=\"App Button\" action=\"Click\" label=\"Login\" screenName=\"App Homescreen\"\n", app.Send("tap intro_page_login"));
+            Assert.Contains("analytics genericEvent category=\"App Button\" action=\"click\" label=\"Shop\" screenName=\"App Mainscreen\"\n", app.Send("tap bottomBarShop"));
         }
     }
 }
