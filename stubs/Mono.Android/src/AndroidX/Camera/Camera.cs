@@ -1,7 +1,10 @@
-// Stand-in for AndroidX.Camera (CameraX): the camera provider binds use cases to a lifecycle owner and gives
-// the device's back camera (no flash unit; the torch state is kept). Preview keeps its surface provider and
-// ImageAnalysis its analyzer and executor, to which the device's camera hands its frames (IImageProxy).
+// Stand-in for AndroidX.Camera (CameraX): the camera provider binds use cases to the device's back camera.
+// Preview keeps its surface provider and ImageAnalysis its analyzer and executor, to which the back camera hands
+// its frames (IImageProxy). The back camera has a flash unit (the torch state is kept) and serves the image file
+// set as its frame source: to each image analysis when bound, and to every bound one each time the file is set.
 using System.Collections.Generic;
+using System.IO;
+using System.Linq;
 using Android.Content;
 using Android.Media;
 using Android.Runtime;
@@ -9,7 +12,9 @@ using Android.Util;
 using AndroidX.Lifecycle;
 using Google.Common.Util.Concurrent;
 using Java.Interop;
+using Java.Lang;
 using Java.Util.Concurrent;
+using StbImageSharp;
 
 namespace AndroidX.Camera.Core {
 
@@ -106,20 +111,66 @@ namespace AndroidX.Camera.Core {
 		bool HasFlashUnit { get; }
 	}
 
-	sealed class BackCamera : Java.Lang.Object, ICamera, ICameraControl, ICameraInfo {
+	public sealed class BackCamera : Java.Lang.Object, ICamera, ICameraControl, ICameraInfo {
+
+		internal static readonly BackCamera Instance = new ();
+		static string? imageFile;
+
+		BackCamera ()
+		{
+		}
+
+		public static string? ImageFile {
+			get => imageFile;
+			set {
+				imageFile = value;
+				foreach (var useCase in Instance.Bound.ToArray ())
+					Instance.Serve (useCase);
+			}
+		}
+
+		public static bool TorchOn { get; private set; }
+
+		internal List<UseCase> Bound { get; } = new ();
 
 		public ICameraControl CameraControl => this;
 
 		public ICameraInfo CameraInfo => this;
 
-		public bool HasFlashUnit => false;
-
-		public bool TorchOn { get; private set; }
+		public bool HasFlashUnit => true;
 
 		public IListenableFuture EnableTorch (bool torch)
 		{
-			TorchOn = torch && HasFlashUnit;
+			TorchOn = torch;
 			return new DoneFuture (null);
+		}
+
+		internal void Serve (UseCase useCase)
+		{
+			if (imageFile == null || useCase is not ImageAnalysis { Analyzer: var (executor, analyzer) })
+				return;
+			using var stream = File.OpenRead (imageFile);
+			var image = ImageResult.FromStream (stream, ColorComponents.Grey);
+			executor.Execute (new Frame (new Image (image.Width, image.Height, image.Data), analyzer));
+		}
+
+		sealed class Frame (Image image, ImageAnalysis.IAnalyzer analyzer) : Java.Lang.Object, IImageProxy, IImageInfo, IRunnable {
+
+			public IImageInfo ImageInfo => this;
+
+			public int RotationDegrees => 0;
+
+			public Image Image => image;
+
+			public int Width => image.Width;
+
+			public int Height => image.Height;
+
+			public void Close ()
+			{
+			}
+
+			public void Run () => analyzer.Analyze (this);
 		}
 	}
 }
@@ -132,26 +183,26 @@ namespace AndroidX.Camera.Lifecycle {
 	public sealed partial class ProcessCameraProvider : Java.Lang.Object {
 
 		static readonly ProcessCameraProvider instance = new ();
-		readonly BackCamera camera = new ();
+		readonly BackCamera camera = BackCamera.Instance;
 
 		ProcessCameraProvider ()
 		{
 		}
 
-		public List<(ILifecycleOwner Owner, UseCase UseCase)> Bound { get; } = new ();
-
 		public static IListenableFuture GetInstance (Context context) => new DoneFuture (instance);
 
 		public ICamera BindToLifecycle (ILifecycleOwner lifecycleOwner, CameraSelector cameraSelector, params UseCase[] useCases)
 		{
-			foreach (var useCase in useCases)
-				Bound.Add ((lifecycleOwner, useCase));
+			foreach (var useCase in useCases) {
+				camera.Bound.Add (useCase);
+				camera.Serve (useCase);
+			}
 			return camera;
 		}
 
-		public void Unbind (params UseCase[] useCases) => Bound.RemoveAll (b => System.Array.IndexOf (useCases, b.UseCase) >= 0);
+		public void Unbind (params UseCase[] useCases) => camera.Bound.RemoveAll (useCases.Contains);
 
-		public void UnbindAll () => Bound.Clear ();
+		public void UnbindAll () => camera.Bound.Clear ();
 	}
 }
 
