@@ -40,7 +40,7 @@ namespace AndroidHost
                     throw new CommandException("no notification is shown");
                 }
             },
-            ["camera"] = (_, file) => Device.CameraImageFile = File.Exists(file) ? Path.GetFullPath(file) : throw new CommandException($"no file {file}"),
+            ["camera"] = (_, file) => AndroidX.Camera.Core.BackCamera.ImageFile = File.Exists(file) ? Path.GetFullPath(file) : throw new CommandException($"no file {file}"),
             ["quit"] = (launcher, _) => launcher.Quit(),
         };
 
