@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using Android.Graphics.Drawables;
 using Android.Views;
@@ -9,6 +10,7 @@ using Jalnotec.Customer.Droid.Core;
 using Jalnotec.Customer.Droid.Services.Implementation;
 using Jalnotec.Customer.Droid.Views;
 using Jalnotec.Customer.Droid.Views.Pluscard;
+using Jalnotec.Customer.Droid.Views.VisionBase;
 using Jalnotec.Customer.Engine;
 using Jalnotec.Customer.Engine.Common;
 using Jalnotec.Customer.Engine.ViewModels;
@@ -83,6 +85,20 @@ namespace Jalnotec.Tests.Droid
                     gray[y * bitmap.Width + x] = (byte)(bitmap.GetPixel(x, y) & 0xFF);
             var result = new QRCodeReader().decode(new BinaryBitmap(new HybridBinarizer(new RGBLuminanceSource(gray, bitmap.Width, bitmap.Height, RGBLuminanceSource.BitmapFormat.Gray8))));
             Assert.Equal("2500001234567", result.Text);
+        }
+        [Fact]
+        public void TheScannerIgnoresTheSameCodeAgainWithinThreeSeconds()
+        {
+            using var app = DroidApp.Start();
+            var scanView = new MLScanView(app.Activity);
+            var codes = new List<string>();
+            scanView.BarcodeAcquired += (sender, barcode) => codes.Add(barcode.Code);
+
+            scanView.OnBarcodeScanned("4006381333931", 5, MLBarcodeFormats.Ean13);
+            scanView.OnBarcodeScanned("4006381333931", 5, MLBarcodeFormats.Ean13);
+            scanView.OnBarcodeScanned("4012345678901", 5, MLBarcodeFormats.Ean13);
+
+            Assert.Equal(new[] { "4006381333931", "4012345678901" }, codes);
         }
     }
 }
