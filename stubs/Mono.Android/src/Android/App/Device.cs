@@ -64,11 +64,6 @@ namespace Android.App {
 		public static event EventHandler? NetworkChanged;
 
 		/// <summary>
-		/// The image file the camera sees; the host sets it.
-		/// </summary>
-		public static string? CameraImageFile { get; set; }
-
-		/// <summary>
 		/// The activities of other apps, each with the intents it answers.
 		/// </summary>
 		public static IList<ResolveInfo> InstalledApps { get; } = new List<ResolveInfo> ();
