@@ -45,7 +45,7 @@ namespace AndroidHost
             ["state sdk"] = (_, _) => State("sdk", [$"token {Sdk.PushToken ?? "none"}", ..Sdk.Events.Select(e => "event " + Screen.Event(e.Name, e.Attributes))]),
             ["state analytics"] = (_, _) => State("analytics", [$"collection {(FirebaseAnalytics.GetInstance(null).CollectionEnabled ? "on" : "off")}"]),
             ["state page"] = (launcher, _) => State("page", ShownWebView(launcher).EvaluatedScripts.Select(script => "script " + script)),
-            ["camera"] = (_, file) => Device.CameraImageFile = File.Exists(file) ? Path.GetFullPath(file) : throw new CommandException($"no file {file}"),
+            ["camera"] = (_, file) => AndroidX.Camera.Core.BackCamera.ImageFile = File.Exists(file) ? Path.GetFullPath(file) : throw new CommandException($"no file {file}"),
             ["quit"] = (launcher, _) => launcher.Quit(),
         };
 
