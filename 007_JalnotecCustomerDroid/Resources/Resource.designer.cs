@@ -279,6 +279,12 @@ namespace Jalnotec.Customer.Droid
 			
 			// aapt resource value: 0x7F06002D
 			public const int webview = 2131099693;
+			
+			// aapt resource value: 0x7F06002E
+			public const int intro_pager = 2131099694;
+			
+			// aapt resource value: 0x7F06002F
+			public const int intro_pager_indicator = 2131099695;
 		}
 		
 		public partial class Layout

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using Android.Content;
 using Android.OS;
 using Android.Runtime;
@@ -30,6 +31,16 @@ namespace Jalnotec.Customer.Droid.Binders
             login = group.FindViewById<Button>(Resource.Id.intro_page_login);
 
             register = group.FindViewById<Button>(Resource.Id.intro_page_register);
+
+            var indicators = group.FindViewById<ViewGroup>(Resource.Id.intro_pager_indicator);
+            var pagerIndicator = Enumerable.Range(0, indicators.ChildCount).Select(i => (CheckedTextView) indicators.GetChildAt(i)).ToArray();
+            var pager = group.FindViewById<ViewPager>(Resource.Id.intro_pager);
+            pager.Adapter = new IntroImagesAdapter(context);
+            pager.PageSelected += (sender, e) =>
+            {
+                ViewModel.PageIndex = e.Position;
+                SelectIndicator(pagerIndicator, pagerIndicator[e.Position]);
+            };
         }
 
         /// <summary>

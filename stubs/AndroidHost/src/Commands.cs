@@ -11,6 +11,8 @@ using Android.App;
 using Android.Views;
 using Android.Webkit;
 using AndroidX.AppCompat.App;
+using AndroidX.ViewPager.Widget;
+using Firebase.Analytics;
 using Firebase.Messaging;
 using SolretecSdk;
 
@@ -21,6 +23,7 @@ namespace AndroidHost
         private static readonly Dictionary<string, Action<Launcher, string>> Table = new()
         {
             ["tap"] = Tap,
+            ["swipe"] = Swipe,
             ["back"] = (launcher, _) => launcher.Top.OnBackPressed(),
             ["network"] = (_, state) => Device.IsConnected = state switch
             {
@@ -41,6 +44,7 @@ namespace AndroidHost
                 }
             },
             ["camera"] = (_, file) => Device.CameraImageFile = File.Exists(file) ? Path.GetFullPath(file) : throw new CommandException($"no file {file}"),
+            ["state analytics"] = (_, _) => FirebaseAnalytics.GetInstance(Application.Context).Events.ForEach(e => Console.WriteLine($"analytics {e.Name} {JsonSerializer.Serialize(e.Parameters)}")),
             ["quit"] = (launcher, _) => launcher.Quit(),
         };
 
@@ -87,10 +91,23 @@ namespace AndroidHost
             }
             else
             {
-                var view = Screen.Shown(launcher.Top.Window.DecorView).FirstOrDefault(v => Screen.IdName(v) == id);
-                (view ?? throw new CommandException($"no view #{id} is shown")).PerformClick();
+                ShownView(launcher, id).PerformClick();
             }
         }
+
+        /// <summary>
+        /// A swipe across the shown pager with that id: left brings its next page, right the one before.
+        /// </summary>
+        private static void Swipe(Launcher launcher, string args)
+        {
+            var words = args.Split(' ', StringSplitOptions.RemoveEmptyEntries);
+            int step = words is [_, "left"] ? 1 : words is [_, "right"] ? -1 : throw new CommandException("swipe <id> left|right");
+            var pager = ShownView(launcher, words[0]) as ViewPager ?? throw new CommandException($"#{words[0]} is no pager");
+            pager.CurrentItem += step;
+        }
+
+        private static View ShownView(Launcher launcher, string id) =>
+            Screen.Shown(launcher.Top.Window.DecorView).FirstOrDefault(v => Screen.IdName(v) == id) ?? throw new CommandException($"no view #{id} is shown");
 
         private static void AnswerPrompt(bool allow)
         {

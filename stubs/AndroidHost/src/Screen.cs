@@ -1,9 +1,9 @@
-// Stands in for the device's display: what the user sees of the app, printed as plain lines. The activity in
-// front (`screen <type>`), the action bar's title when shown, its window's views as an indented tree (type, #id,
-// "text", url= of a web view, checked, gone/invisible; the children of a hidden view are not shown), the dialogs
-// and snackbars showing over it and the permission prompt, or `closed` once the app has ended; then the
-// notifications in the shade, and the toasts and the intents for other apps since the last screen. `end` closes
-// each screen.
+// Stands in for the device's display: what the user sees of the app, printed as plain lines. The activity in front
+// (`screen <type>`), the action bar's title when shown, its window's views as an indented tree (type, #id, "text", url=
+// of a web view, checked, gone/invisible; the children of a hidden view are not shown, nor those laid out wholly beside
+// their parent, as a pager's other pages), the dialogs and snackbars showing over it and the permission prompt, or
+// `closed` once the app has ended; then the notifications in the shade, and the toasts and the intents for other apps
+// since the last screen. `end` closes each screen.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -40,15 +40,18 @@ namespace AndroidHost
             yield return view;
             if (view is ViewGroup group)
             {
-                for (int i = 0; i < group.ChildCount; i++)
+                foreach (var child in OnDisplay(group).SelectMany(Shown))
                 {
-                    foreach (var child in Shown(group.GetChildAt(i)))
-                    {
-                        yield return child;
-                    }
+                    yield return child;
                 }
             }
         }
+
+        /// <summary>
+        /// The group's children but those laid out wholly beside it (as a pager's other pages are).
+        /// </summary>
+        private static IEnumerable<View> OnDisplay(ViewGroup group) =>
+            Enumerable.Range(0, group.ChildCount).Select(group.GetChildAt).Where(c => c.Width == 0 || c.Right > 0 && c.Left < group.Width);
 
         public static string IdName(View view) => view.Id == View.NoId ? null : view.Resources.GetResourceEntryName(view.Id);
 
@@ -123,9 +126,9 @@ namespace AndroidHost
             Console.WriteLine(line);
             if (view is ViewGroup group && view.Visibility == ViewStates.Visible)
             {
-                for (int i = 0; i < group.ChildCount; i++)
+                foreach (var child in OnDisplay(group))
                 {
-                    Print(group.GetChildAt(i), depth + 1);
+                    Print(child, depth + 1);
                 }
             }
         }

@@ -75,6 +75,7 @@ namespace Android.Widget {
 
 		public CheckedTextView (Context context, IAttributeSet? attrs) : base (context, attrs)
 		{
+			Checked = attrs.Get ("android:checked") == "true";
 		}
 
 		public bool Checked { get; set; }
