@@ -1,6 +1,6 @@
 // Stands in for the device's main looper: the app's UI thread runs the callbacks posted to it one at a time, in
-// order. The app is idle when the queue has been empty, with no HTTP request of the process in flight, for a
-// short quiet period.
+// order. The app is idle when the queue has been empty, with no HTTP request of the process in flight and no work
+// of its thread pool queued, running or done, for a short quiet period.
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -17,13 +17,28 @@ namespace AndroidHost
         private readonly int threadId = Environment.CurrentManagedThreadId;
         private long lastBusy = Stopwatch.GetTimestamp();
         private int requestsInFlight;
+        private long poolWorkDone;
 
         public UiLoop()
         {
             DiagnosticListener.AllListeners.Subscribe(this);
         }
 
-        public bool IsIdle => queue.Count == 0 && Volatile.Read(ref requestsInFlight) == 0 && Stopwatch.GetElapsedTime(Volatile.Read(ref lastBusy)) >= QuietPeriod;
+        public bool IsIdle
+        {
+            get
+            {
+                var done = ThreadPool.CompletedWorkItemCount;
+                ThreadPool.GetMaxThreads(out var workers, out _);
+                ThreadPool.GetAvailableThreads(out var freeWorkers, out _);
+                if (done != poolWorkDone || ThreadPool.PendingWorkItemCount > 0 || freeWorkers < workers)
+                {
+                    poolWorkDone = done;
+                    Volatile.Write(ref lastBusy, Stopwatch.GetTimestamp());
+                }
+                return queue.Count == 0 && Volatile.Read(ref requestsInFlight) == 0 && Stopwatch.GetElapsedTime(Volatile.Read(ref lastBusy)) >= QuietPeriod;
+            }
+        }
 
         public override void Post(SendOrPostCallback d, object state) => queue.Add((d, state));
 
