@@ -8,11 +8,14 @@ using System.Linq;
 using System.Text.Json;
 using System.Text.RegularExpressions;
 using Android.App;
+using Android.Content;
+using Android.Print;
 using Android.Views;
 using Android.Webkit;
 using AndroidX.AppCompat.App;
 using Firebase.Messaging;
 using SolretecSdk;
+using Uri = Android.Net.Uri;
 
 namespace AndroidHost
 {
@@ -42,6 +45,15 @@ namespace AndroidHost
                 }
             },
             ["camera"] = (_, file) => AndroidX.Camera.Core.BackCamera.ImageFile = File.Exists(file) ? Path.GetFullPath(file) : throw new CommandException($"no file {file}"),
+            ["pick"] = Pick,
+            ["install"] = (_, package) => Apps.Install(package),
+            ["uninstall"] = (_, package) => Apps.Uninstall(package),
+            ["printer"] = (_, state) => PrintManager.PrinterOn = state switch
+            {
+                "on" => true,
+                "off" => false,
+                _ => throw new CommandException("printer on|off"),
+            },
             ["quit"] = (launcher, _) => launcher.Quit(),
         };
 
@@ -90,6 +102,21 @@ namespace AndroidHost
             {
                 var view = Screen.Shown(launcher.Top.Window.DecorView).FirstOrDefault(v => Screen.IdName(v) == id);
                 (view ?? throw new CommandException($"no view #{id} is shown")).PerformClick();
+            }
+        }
+
+        /// <summary>
+        /// The other app started for a result answers: `cancel` cancels, else the file picked is its data.
+        /// </summary>
+        private static void Pick(Launcher launcher, string file)
+        {
+            if (file == "cancel")
+            {
+                launcher.Answer(Result.Canceled, null);
+            }
+            else
+            {
+                launcher.Answer(Result.Ok, new Intent(null, Uri.FromFile(new Java.IO.File(File.Exists(file) ? Path.GetFullPath(file) : throw new CommandException($"no file {file}")))));
             }
         }
 

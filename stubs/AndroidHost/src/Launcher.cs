@@ -81,6 +81,17 @@ namespace AndroidHost
         }
 
         /// <summary>
+        /// The other app answers the intent started for a result last: the activity that started it gets the
+        /// result.
+        /// </summary>
+        public void Answer(Result result, Intent data)
+        {
+            var started = Pending.LastOrDefault() ?? throw new CommandException("no intent waits for a result");
+            Pending.Remove(started);
+            ((Activity)started.From).PerformActivityResult(started.RequestCode.Value, result, data);
+        }
+
+        /// <summary>
         /// Runs the app until it is idle or has ended.
         /// </summary>
         public void Settle()

@@ -1,11 +1,14 @@
 // Stands in for the device's system and launcher: it gives the app its storage, starts it on its UI thread, shows
 // its screen after start and after each command read from standard input, until the app ends.
 //   dotnet run --project stubs/AndroidHost -- [--storage <folder>]
-// The storage folder holds the app's files (its personal folder is files/ inside it); default ~/.android-device.
+// The storage folder holds the app's files (its personal folder is files/ inside it) and the permissions the user
+// granted or denied it; default ~/.android-device.
 using System;
 using System.Collections.Concurrent;
+using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
+using System.Text.Json;
 using System.Threading;
 using Android.App;
 
@@ -26,6 +29,13 @@ namespace AndroidHost
             var files = Path.Combine(Device.StorageFolder, "files");
             Directory.CreateDirectory(files);
             Environment.SetEnvironmentVariable("XDG_DOCUMENTS_DIR", files);
+            var permissions = Path.Combine(Device.StorageFolder, "permissions.json");
+            if (File.Exists(permissions))
+            {
+                var saved = JsonSerializer.Deserialize<Dictionary<string, string[]>>(File.ReadAllText(permissions));
+                Device.GrantedPermissions.UnionWith(saved["granted"]);
+                Device.RationalePermissions.UnionWith(saved["rationale"]);
+            }
 
             var lines = new BlockingCollection<string>();
             new Thread(() =>
@@ -36,6 +46,11 @@ namespace AndroidHost
                 }
                 lines.CompleteAdding();
             }) { IsBackground = true }.Start();
+
+            foreach (var app in Apps.Plain)
+            {
+                Apps.Install(app);
+            }
 
             var loop = new UiLoop();
             SynchronizationContext.SetSynchronizationContext(loop);
@@ -57,6 +72,7 @@ namespace AndroidHost
                     launcher.Step(TimeSpan.FromMilliseconds(10));
                 }
             }
+            File.WriteAllText(permissions, JsonSerializer.Serialize(new { granted = Device.GrantedPermissions, rationale = Device.RationalePermissions }));
         }
 
         /// <summary>

@@ -2,17 +2,21 @@
 // front (`screen <type>`), the action bar's title when shown, its window's views as an indented tree (type, #id,
 // "text", image= size of an image view's picture, url= of a web view, checked, gone/invisible; the children of a
 // hidden view are not shown), the dialogs and snackbars showing over it and the permission prompt, or `closed` once
-// the app has ended; then the notifications in the shade, the marketing SDK's contact, and the analytics events,
-// toasts and intents for other apps since the last screen. `end` closes each screen.
+// the app has ended; then the notifications in the shade, the marketing SDK's contact and geofencing, and the
+// analytics events, toasts, intents for other apps, print jobs and review sheets since the last screen. `end`
+// closes each screen.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using Android.App;
+using Android.Content;
+using Android.Print;
 using Android.Views;
 using Android.Webkit;
 using Android.Widget;
 using AndroidX.AppCompat.App;
+using Com.Zenlevo.Solretectestbinding;
 using Firebase.Analytics;
 using SolretecSdk;
 
@@ -24,6 +28,8 @@ namespace AndroidHost
         private int toastsSeen;
         private int eventsSeen;
         private int startsSeen;
+        private int printsSeen;
+        private int reviewsSeen;
 
         public Screen(Launcher launcher)
         {
@@ -90,6 +96,10 @@ namespace AndroidHost
             {
                 Console.WriteLine($"contact {contact.FieldId} {Quote(contact.Value)}");
             }
+            if (EntryPoint.Instance.IsGeofencingEnabled)
+            {
+                Console.WriteLine("geofencing on");
+            }
             var analytics = FirebaseAnalytics.GetInstance(null).Events;
             foreach (var (name, parameters) in analytics.Skip(eventsSeen))
             {
@@ -106,6 +116,19 @@ namespace AndroidHost
                 Console.WriteLine($"intent {(started.RequestCode != null ? "for result " : "")}{started.Intent}");
             }
             startsSeen = Device.StartedActivities.Count;
+            if (Application.Context?.GetSystemService(Context.PrintService) is PrintManager printer)
+            {
+                foreach (var job in printer.PrintJobs.Skip(printsSeen))
+                {
+                    Console.WriteLine($"print {Quote(job.Name)} {job.Attributes?.Size?.Id} {(job.IsFailed ? "failed" : "queued")}");
+                }
+                printsSeen = printer.PrintJobs.Count;
+            }
+            foreach (var _ in Device.ReviewFlows.Skip(reviewsSeen))
+            {
+                Console.WriteLine("review sheet");
+            }
+            reviewsSeen = Device.ReviewFlows.Count;
             Console.WriteLine("end");
         }
 

@@ -1,8 +1,8 @@
 // Stand-in for the Android device and system the app runs on: one phone, kept in memory, that a host drives.
 // It holds what the system keeps for an app: the SDK level, the screen, the storage folder, runtime
 // permissions and the pending permission prompt, the network state, the camera's view, the installed apps,
-// the activities started and the toasts, dialogs and snackbars shown, the notification channels, the
-// registered broadcast receivers and the system services.
+// the activities started and the toasts, dialogs, snackbars and review sheets shown, the notification channels,
+// the registered broadcast receivers and the system services.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -80,6 +80,11 @@ namespace Android.App {
 		public static IList<Dialog> Dialogs { get; } = new List<Dialog> ();
 
 		public static IList<Snackbar> Snackbars { get; } = new List<Snackbar> ();
+
+		/// <summary>
+		/// The activities over which Play's in-app review sheet was launched.
+		/// </summary>
+		public static IList<Activity> ReviewFlows { get; } = new List<Activity> ();
 
 		public static IList<NotificationChannel> NotificationChannels { get; } = new List<NotificationChannel> ();
 

@@ -1,10 +1,16 @@
 // Stand-in for the Android.App system services the app asks for: ActivityManager, NotificationManager with
-// NotificationChannel (channels are kept on the Device) and DownloadManager. DownloadManager keeps each enqueued
-// request as pending; performing the download and broadcasting its completion are left to the device's
-// download service.
+// NotificationChannel (channels are kept on the Device) and DownloadManager. DownloadManager GETs each enqueued
+// request's address with its headers into its destination under the Device's storage folder, then broadcasts
+// ACTION_DOWNLOAD_COMPLETE to the receivers registered for it, on the synchronization context that enqueued it
+// (the UI thread's). A failed download has the HTTP status, or ERROR_UNKNOWN, as its reason.
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using System.Net.Http;
+using System.Threading;
+using System.Threading.Tasks;
+using Android.Content;
 using Android.Database;
 using Android.Runtime;
 using Uri = Android.Net.Uri;
@@ -68,14 +74,52 @@ namespace Android.App {
 		public const string ActionDownloadComplete = "android.intent.action.DOWNLOAD_COMPLETE";
 		public const string ExtraDownloadId = "extra_download_id";
 
+		static readonly HttpClient http = new (new SocketsHttpHandler { UseCookies = false });
+
 		internal readonly List<Request> requests = new ();
 
 		public long Enqueue (Request request)
 		{
 			lock (requests) {
 				requests.Add (request);
-				return request.Id = requests.Count;
+				request.Id = requests.Count;
 			}
+			_ = Download (request, SynchronizationContext.Current);
+			return request.Id;
+		}
+
+		static async Task Download (Request request, SynchronizationContext? ui)
+		{
+			try {
+				using var message = new HttpRequestMessage (HttpMethod.Get, request.Uri.ToString ());
+				foreach (var (header, value) in request.Headers)
+					message.Headers.TryAddWithoutValidation (header, value);
+				using var response = await http.SendAsync (message).ConfigureAwait (false);
+				if (response.IsSuccessStatusCode) {
+					var (dirType, subPath) = request.Destination!.Value;
+					var path = Path.Combine (Device.StorageFolder, dirType, subPath);
+					Directory.CreateDirectory (Path.GetDirectoryName (path)!);
+					await File.WriteAllBytesAsync (path, await response.Content.ReadAsByteArrayAsync ().ConfigureAwait (false)).ConfigureAwait (false);
+					request.LocalUri = "file://" + path;
+					request.Status = DownloadStatus.Successful;
+				} else {
+					request.Reason = (int) response.StatusCode;
+					request.Status = DownloadStatus.Failed;
+				}
+			} catch (Exception e) when (e is HttpRequestException or IOException) {
+				request.Reason = (int) DownloadError.Unknown;
+				request.Status = DownloadStatus.Failed;
+			}
+			var complete = new Intent (ActionDownloadComplete).Put (ExtraDownloadId, request.Id);
+			SendOrPostCallback broadcast = _ => {
+				foreach (var (receiver, filter) in Device.Receivers.ToList ())
+					if (filter.Matches (complete))
+						receiver.OnReceive (Application.Context, complete);
+			};
+			if (ui == null)
+				broadcast (null);
+			else
+				ui.Post (broadcast, null);
 		}
 
 		public ICursor InvokeQuery (Query query)

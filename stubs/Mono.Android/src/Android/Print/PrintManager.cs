@@ -1,5 +1,5 @@
 // Stand-in for Android.Print: the print service keeps the jobs it was given (their print dialog is the
-// system's); a job stays queued, neither started nor failed.
+// system's); a job stays queued, neither started nor failed, or fails at once while the device's printer is off.
 using System.Collections.Generic;
 using Android.Runtime;
 
@@ -8,11 +8,16 @@ namespace Android.Print {
 	[Register ("android/print/PrintManager", DoNotGenerateAcw=true)]
 	public partial class PrintManager : Java.Lang.Object {
 
+		/// <summary>
+		/// Whether the print service can print; the host sets it.
+		/// </summary>
+		public static bool PrinterOn { get; set; } = true;
+
 		public IList<PrintJob> PrintJobs { get; } = new List<PrintJob> ();
 
 		public PrintJob Print (string printJobName, PrintDocumentAdapter documentAdapter, PrintAttributes? attributes)
 		{
-			var job = new PrintJob (printJobName, attributes);
+			var job = new PrintJob (printJobName, attributes, !PrinterOn);
 			PrintJobs.Add (job);
 			return job;
 		}
@@ -21,10 +26,11 @@ namespace Android.Print {
 	[Register ("android/print/PrintJob", DoNotGenerateAcw=true)]
 	public sealed partial class PrintJob : Java.Lang.Object {
 
-		internal PrintJob (string name, PrintAttributes? attributes)
+		internal PrintJob (string name, PrintAttributes? attributes, bool failed)
 		{
 			Name = name;
 			Attributes = attributes;
+			IsFailed = failed;
 		}
 
 		public string Name { get; }
@@ -33,7 +39,7 @@ namespace Android.Print {
 
 		public bool IsStarted => false;
 
-		public bool IsFailed => false;
+		public bool IsFailed { get; }
 	}
 
 	[Register ("android/print/PrintDocumentAdapter", DoNotGenerateAcw=true)]

@@ -1,6 +1,6 @@
 // Stand-in for Play Core's in-app review (Xamarin.Google.Android.Play.Core.Review) and its Tasks: the review
-// manager gives a review info at once and launches the review flow, which Play shows as its own sheet and
-// completes without telling the result.
+// manager gives a review info at once and launches the review flow, which Play shows as its own sheet (listed on
+// the Device) and completes without telling the result.
 using Android.App;
 using Android.Content;
 using Android.Runtime;
@@ -62,7 +62,11 @@ namespace Xamarin.Google.Android.Play.Core.Review {
 
 			public Task RequestReviewFlow () => new Task (new ReviewInfo ());
 
-			public Task LaunchReviewFlow (Activity activity, ReviewInfo reviewInfo) => new Task (null);
+			public Task LaunchReviewFlow (Activity activity, ReviewInfo reviewInfo)
+			{
+				Device.ReviewFlows.Add (activity);
+				return new Task (null);
+			}
 		}
 	}
 }
