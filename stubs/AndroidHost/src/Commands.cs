@@ -35,6 +35,8 @@ namespace AndroidHost
             ["deny"] = (_, _) => AnswerPrompt(false),
             ["js"] = CallPage,
             ["link"] = (launcher, url) => ShownWebView(launcher).FollowLink(url),
+            ["file"] = (launcher, accept) => ShownWebView(launcher).OpenFileInput(accept),
+            ["media"] = RequestMedia,
             ["push token"] = (launcher, token) => launcher.CreateMessagingService().OnNewToken(token),
             ["push message"] = (launcher, json) => launcher.CreateMessagingService().OnMessageReceived(Message(json)),
             ["open notification"] = (_, _) =>
@@ -141,6 +143,16 @@ namespace AndroidHost
                 throw new CommandException("js <function> [args]");
             }
             ShownWebView(launcher).CallJavascriptInterface("consumer", words[0], words[1..]);
+        }
+
+        /// <summary>
+        /// The shown page asks for the camera and the microphone, for its own origin or for that of a frame it
+        /// embeds.
+        /// </summary>
+        private static void RequestMedia(Launcher launcher, string origin)
+        {
+            var page = ShownWebView(launcher);
+            page.RequestMedia(origin.Length > 0 ? origin : new System.Uri(page.Url).GetLeftPart(UriPartial.Authority));
         }
 
         private static WebView ShownWebView(Launcher launcher) =>

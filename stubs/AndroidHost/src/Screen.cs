@@ -87,6 +87,14 @@ namespace AndroidHost
                 {
                     Console.WriteLine($"prompt {string.Join(' ', prompt.Permissions)}");
                 }
+                foreach (var page in Shown(activity.Window.DecorView).OfType<WebView>())
+                {
+                    foreach (var result in page.PageResults)
+                    {
+                        Console.WriteLine($"page {result}");
+                    }
+                    page.PageResults.Clear();
+                }
             }
             foreach (var notification in Notifications.Shown)
             {

@@ -2,7 +2,8 @@
 // NotificationChannel (channels are kept on the Device) and DownloadManager. DownloadManager GETs each enqueued
 // request's address with its headers into its destination under the Device's storage folder, then broadcasts
 // ACTION_DOWNLOAD_COMPLETE to the receivers registered for it, on the synchronization context that enqueued it
-// (the UI thread's). A failed download has the HTTP status, or ERROR_UNKNOWN, as its reason.
+// (the UI thread's). A failed download has the HTTP status, or ERROR_UNKNOWN, as its reason; only HTTP(S)
+// addresses can be downloaded.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -148,6 +149,8 @@ namespace Android.App {
 
 			public Request (Uri uri)
 			{
+				if (uri.Scheme != "http" && uri.Scheme != "https")
+					throw new Java.Lang.IllegalArgumentException ($"Can only download HTTP/HTTPS URIs: {uri}");
 				Uri = uri;
 			}
 

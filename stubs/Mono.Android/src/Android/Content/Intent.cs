@@ -173,7 +173,14 @@ namespace Android.Content {
 		public override string ToString () =>
 			"Intent {" + string.Concat (new [] { ("act", Action), ("dat", Data?.ToString ()), ("typ", Type), ("flg", Flags == 0 ? null : $"0x{(int) Flags:x}"),
 				("pkg", Package), ("cmp", Component?.ClassName), ("cat", Categories.Count == 0 ? null : string.Join (",", Categories)) }
-				.Where (p => p.Item2 != null).Select (p => $" {p.Item1}={p.Item2}")) + (extras.Count > 0 ? $" extras={{{string.Join (", ", extras.Keys)}}}" : "") + " }";
+				.Where (p => p.Item2 != null).Select (p => $" {p.Item1}={p.Item2}")) + (extras.Count > 0 ? $" extras={{{string.Join (", ", extras.Select (e => $"{e.Key}={Show (e.Value)}"))}}}" : "") + " }";
+
+		static string Show (object? value) => value switch {
+			null => "null",
+			string s => s,
+			System.Collections.IEnumerable items => "[" + string.Join (", ", items.Cast<object?> ().Select (Show)) + "]",
+			_ => value.ToString ()!,
+		};
 	}
 
 	public enum IntentUriType {

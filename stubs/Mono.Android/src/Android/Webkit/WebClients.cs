@@ -1,7 +1,7 @@
 // Stand-in for Android.Webkit's WebViewClient and WebChromeClient (their default answers: load everything, keep
 // nothing else, deny page permission requests) and the types of their callbacks: IWebResourceRequest (with the
-// WebView's own request: address, gesture, redirect), WebResourceResponse, PermissionRequest (keeps the page's
-// answer), FileChooserParams and IValueCallback.
+// WebView's own request: address, gesture, redirect), WebResourceResponse, PermissionRequest (its answer goes to
+// the page), FileChooserParams and IValueCallback.
 using System;
 using System.IO;
 using Android.Graphics;
@@ -95,29 +95,27 @@ namespace Android.Webkit {
 	}
 
 	/// <summary>
-	/// A page's request for device resources (camera, microphone); keeps what was granted, or that it was denied.
+	/// A page's request for device resources (camera, microphone); its answer goes to the page.
 	/// </summary>
 	[Register ("android/webkit/PermissionRequest", DoNotGenerateAcw=true)]
 	public partial class PermissionRequest : Java.Lang.Object {
 
+		readonly WebView page;
 		readonly string[] resources;
 
-		internal PermissionRequest (Android.Net.Uri origin, string[] resources)
+		internal PermissionRequest (WebView page, Android.Net.Uri origin, string[] resources)
 		{
+			this.page = page;
 			Origin = origin;
 			this.resources = resources;
 		}
 
 		public Android.Net.Uri Origin { get; }
 
-		public string[]? Granted { get; private set; }
-
-		public bool IsDenied { get; private set; }
-
 		public string[] GetResources () => resources;
 
-		public void Grant (string[] resources) => Granted = resources;
+		public void Grant (string[] resources) => page.PageResults.Add ("media granted " + string.Join (" ", resources));
 
-		public void Deny () => IsDenied = true;
+		public void Deny () => page.PageResults.Add ("media denied");
 	}
 }

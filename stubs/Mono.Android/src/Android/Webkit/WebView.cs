@@ -4,7 +4,8 @@
 // the CookieManager's cookies, stores the cookies the server sets, follows redirects (asking the client first), and
 // commits the final address to the history with the client callbacks in Android's order. Non-HTTP(S) addresses
 // go only to the client; a page that can't be fetched commits empty (the error page). Save/RestoreState keep the
-// history in a Bundle.
+// history in a Bundle. The page's file input and its requests for camera and microphone go to the chrome client,
+// and what the page gets back is kept in PageResults.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -23,6 +24,7 @@ using Android.Runtime;
 using Android.Util;
 using Android.Widget;
 using Java.Interop;
+using Jvm;
 
 namespace Android.Webkit {
 
@@ -33,6 +35,7 @@ namespace Android.Webkit {
 
 		static readonly HttpClient http = new (new SocketsHttpHandler { AllowAutoRedirect = false, UseCookies = false });
 		static readonly Regex titleTag = new ("<title>(.*?)</title>", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+		static readonly Regex scheme = new ("^[a-z][a-z0-9+.-]*:", RegexOptions.IgnoreCase);
 
 		readonly List<string> history = new ();
 		int index = -1, navigations;
@@ -58,6 +61,13 @@ namespace Android.Webkit {
 		public string? Url => pending ?? (index < 0 ? null : history [index]);
 
 		public string? Title { get; private set; }
+
+		/// <summary>
+		/// What the page got back from the app, until the host takes it: the files its file input received
+		/// (<c>file URI…</c>, <c>file null</c>), the answers to its media requests (<c>media granted RESOURCE…</c>,
+		/// <c>media denied</c>).
+		/// </summary>
+		public IList<string> PageResults { get; } = new List<string> ();
 
 		public void SetWebViewClient (WebViewClient client) => WebViewClient = client;
 
@@ -86,7 +96,8 @@ namespace Android.Webkit {
 		/// The user taps a link of the page (a relative address is taken from the page's): the client may take
 		/// the navigation over, else it loads.
 		/// </summary>
-		public void FollowLink (string url) => Navigate (Url == null ? url : new System.Uri (new System.Uri (Url), url).AbsoluteUri, index + 1, true, false);
+		public void FollowLink (string url) =>
+			Navigate (Url == null || scheme.IsMatch (url) ? url : new System.Uri (new System.Uri (Url), url).AbsoluteUri, index + 1, true, false);
 
 		public bool CanGoBack () => index > 0;
 
@@ -153,6 +164,31 @@ namespace Android.Webkit {
 			WebViewClient.DoUpdateVisitedHistory (this, url, false);
 			WebChromeClient?.OnProgressChanged (this, 100);
 			WebViewClient.OnPageFinished (this, url);
+		}
+
+		/// <summary>
+		/// The user opens the page's file input with that accept attribute (types separated by commas).
+		/// </summary>
+		public void OpenFileInput (string accept) =>
+			WebChromeClient?.OnShowFileChooser (this, new FileInput (this), new FileInputParams (accept.Split (',')));
+
+		/// <summary>
+		/// A page of that origin (the current page's, or a frame it embeds) asks for the camera and the microphone.
+		/// </summary>
+		public void RequestMedia (string origin) =>
+			(WebChromeClient ?? new WebChromeClient ()).OnPermissionRequest (new PermissionRequest (this, Android.Net.Uri.Parse (origin),
+				["android.webkit.resource.VIDEO_CAPTURE", "android.webkit.resource.AUDIO_CAPTURE"]));
+
+		sealed class FileInput (WebView view) : Java.Lang.Object, IValueCallback {
+
+			public void OnReceiveValue (Java.Lang.Object? value) =>
+				view.PageResults.Add ("file " + (JavaVM.Resolve (value?.Handle ?? IntPtr.Zero) is object?[] uris
+					? string.Join (" ", uris.Select (u => JavaVM.ToManaged (u, typeof (Android.Net.Uri)))) : "null"));
+		}
+
+		sealed class FileInputParams (string[] acceptTypes) : WebChromeClient.FileChooserParams {
+
+			public override string[]? GetAcceptTypes () => acceptTypes;
 		}
 
 		public PrintDocumentAdapter CreatePrintDocumentAdapter () => new PrintDocumentAdapter (Url);

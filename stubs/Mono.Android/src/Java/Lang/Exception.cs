@@ -1,4 +1,4 @@
-// Stand-in for Java.Lang.Exception.
+// Stand-in for Java.Lang.Exception and IllegalArgumentException.
 using System;
 using Android.Runtime;
 
@@ -12,6 +12,14 @@ namespace Java.Lang {
 		}
 
 		public Exception (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer)
+		{
+		}
+	}
+
+	[Register ("java/lang/IllegalArgumentException", DoNotGenerateAcw=true)]
+	public partial class IllegalArgumentException : Exception {
+
+		public IllegalArgumentException (string message) : base (message)
 		{
 		}
 	}
