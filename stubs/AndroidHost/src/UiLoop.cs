@@ -1,6 +1,6 @@
 // Stands in for the device's main looper: the app's UI thread runs the callbacks posted to it one at a time, in
-// order. The app is idle when the queue has been empty, with no HTTP request of the process in flight, for a
-// short quiet period.
+// order. The app is idle when the queue has been empty, with no HTTP request of the process in flight and no
+// background work queued or running on the thread pool, for a short quiet period.
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -23,7 +23,19 @@ namespace AndroidHost
             DiagnosticListener.AllListeners.Subscribe(this);
         }
 
-        public bool IsIdle => queue.Count == 0 && Volatile.Read(ref requestsInFlight) == 0 && Stopwatch.GetElapsedTime(Volatile.Read(ref lastBusy)) >= QuietPeriod;
+        public bool IsIdle
+        {
+            get
+            {
+                ThreadPool.GetMaxThreads(out int workers, out _);
+                ThreadPool.GetAvailableThreads(out int idleWorkers, out _);
+                if (ThreadPool.PendingWorkItemCount > 0 || idleWorkers < workers)
+                {
+                    Volatile.Write(ref lastBusy, Stopwatch.GetTimestamp());
+                }
+                return queue.Count == 0 && Volatile.Read(ref requestsInFlight) == 0 && Stopwatch.GetElapsedTime(Volatile.Read(ref lastBusy)) >= QuietPeriod;
+            }
+        }
 
         public override void Post(SendOrPostCallback d, object state) => queue.Add((d, state));
 
