@@ -1,8 +1,8 @@
 // Stands in for the device's system and launcher: it gives the app its storage, starts it on its UI thread, shows
 // its screen after start and after each command read from standard input, until the app ends.
-//   dotnet run --project stubs/AndroidHost -- [--storage <folder>]
+//   dotnet run --project stubs/AndroidHost -- [--storage <folder>] [--sdk <API level>]
 // The storage folder holds the app's files (its personal folder is files/ inside it) and the permissions the user
-// granted or denied it; default ~/.android-device.
+// granted or denied it; default ~/.android-device. The device runs Android's API level 34 unless --sdk names another.
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -24,6 +24,11 @@ namespace AndroidHost
             if (storage >= 0)
             {
                 Device.StorageFolder = Path.GetFullPath(args[storage + 1]);
+            }
+            int sdk = Array.IndexOf(args, "--sdk");
+            if (sdk >= 0)
+            {
+                Device.SdkInt = int.Parse(args[sdk + 1]);
             }
             // The app's personal folder (SpecialFolder.Personal, on Linux the XDG documents folder).
             var files = Path.Combine(Device.StorageFolder, "files");

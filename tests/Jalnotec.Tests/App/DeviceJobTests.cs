@@ -124,6 +124,19 @@ namespace Jalnotec.Tests.App
         }
 
         [Fact]
+        public void BelowApi29ADownloadAsksForStorageAlwaysWithTheRationaleAndNotificationsAreNotAsked()
+        {
+            using var server = ShopServer.Server.Start(0);
+            using var app = HostSession.Start(["--sdk", "28"], ("JALNOTEC_ROOT_URL", server.BaseUrl));
+
+            Assert.Contains("dialog \"JALNOTEC IN IHRER NÄHE\"", app.Send("tap intro_page_login"));
+            app.Send("tap cancel");
+            Assert.Contains("snackbar \"App benötigt Erlaubnis auf öffentliche Ordner zuzugreifen, um PDF anzuzeigen\" [ok: OK]", app.Send("link /agb.pdf"));
+            Assert.Contains("prompt android.permission.WRITE_EXTERNAL_STORAGE", app.Send("tap ok"));
+            Assert.Contains("intent Intent { act=android.intent.action.VIEW dat=content://ch.jalnotec.fileprovider/Download/agb.pdf", app.Send("allow"));
+        }
+
+        [Fact]
         public void AcceptedLocationTurnsGeofencingOnNowAndAtTheNextStart()
         {
             using var server = ShopServer.Server.Start(0);

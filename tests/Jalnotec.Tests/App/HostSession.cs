@@ -15,14 +15,16 @@ namespace Jalnotec.Tests.App
     {
         private static readonly TimeSpan Timeout = TimeSpan.FromSeconds(30);
 
+        private readonly string[] arguments;
         private readonly (string Name, string Value)[] environment;
         private readonly Process process;
         private readonly BlockingCollection<string> lines = new();
         private readonly StringBuilder errors = new();
 
-        private HostSession(string storage, (string Name, string Value)[] environment)
+        private HostSession(string storage, string[] arguments, (string Name, string Value)[] environment)
         {
             Storage = storage;
+            this.arguments = arguments;
             this.environment = environment;
             var start = new ProcessStartInfo(Environment.GetEnvironmentVariable("DOTNET_HOST_PATH") ?? "dotnet")
             {
@@ -32,6 +34,10 @@ namespace Jalnotec.Tests.App
                 RedirectStandardError = true,
                 StandardOutputEncoding = Encoding.UTF8,
             };
+            foreach (var argument in arguments)
+            {
+                start.ArgumentList.Add(argument);
+            }
             foreach (var (name, value) in environment)
             {
                 start.Environment[name] = value;
@@ -65,13 +71,18 @@ namespace Jalnotec.Tests.App
 
         public string Screen { get; private set; }
 
-        public static HostSession Start(params (string Name, string Value)[] environment) =>
-            new HostSession(Path.Combine(Path.GetTempPath(), "jalnotec-tests", Guid.NewGuid().ToString("N")), environment);
+        public static HostSession Start(params (string Name, string Value)[] environment) => Start([], environment);
+
+        /// <summary>
+        /// The app started with more host options (e.g. --sdk 28).
+        /// </summary>
+        public static HostSession Start(string[] arguments, params (string Name, string Value)[] environment) =>
+            new HostSession(Path.Combine(Path.GetTempPath(), "jalnotec-tests", Guid.NewGuid().ToString("N")), arguments, environment);
 
         /// <summary>
         /// The app started again on the same device, once this session has quit.
         /// </summary>
-        public HostSession StartAgain() => new HostSession(Storage, environment);
+        public HostSession StartAgain() => new HostSession(Storage, arguments, environment);
 
         public string Send(string command)
         {
