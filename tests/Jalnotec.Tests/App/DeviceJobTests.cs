@@ -16,8 +16,7 @@ namespace Jalnotec.Tests.App
         /// </summary>
         private static HostSession OnMain(ShopServer.Server server)
         {
-            var app = HostSession.Start(("JALNOTEC_ROOT_URL", server.BaseUrl));
-            app.Send("tap intro_page_login");
+            var app = WebScreenTests.LogIn(server);
             app.Send("allow");
             app.Send("tap cancel");
             return app;

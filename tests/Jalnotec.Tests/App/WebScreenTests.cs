@@ -5,7 +5,7 @@ namespace Jalnotec.Tests.App
 {
     public class WebScreenTests
     {
-        private static HostSession LogIn(ShopServer.Server server)
+        internal static HostSession LogIn(ShopServer.Server server)
         {
             var app = HostSession.Start(("JALNOTEC_ROOT_URL", server.BaseUrl));
             app.Send("tap intro_page_login");

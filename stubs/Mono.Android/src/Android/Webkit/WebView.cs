@@ -93,8 +93,8 @@ namespace Android.Webkit {
 		public void LoadUrl (string url) => Navigate (url, index + 1, false, true);
 
 		/// <summary>
-		/// The user taps a link of the page (a relative address is taken from the page's): the client may take
-		/// the navigation over, else it loads.
+		/// The user taps a link of the page (a relative address is taken from the page's, one with a scheme as
+		/// written): the client may take the navigation over, else it loads.
 		/// </summary>
 		public void FollowLink (string url) =>
 			Navigate (Url == null || scheme.IsMatch (url) ? url : new System.Uri (new System.Uri (Url), url).AbsoluteUri, index + 1, true, false);
