@@ -8,6 +8,8 @@ using System.Linq;
 using System.Text.Json;
 using System.Text.RegularExpressions;
 using Android.App;
+using Android.Content;
+using Android.Print;
 using Android.Views;
 using Android.Webkit;
 using AndroidX.AppCompat.App;
@@ -15,6 +17,7 @@ using AndroidX.ViewPager.Widget;
 using Firebase.Analytics;
 using Firebase.Messaging;
 using SolretecSdk;
+using Uri = Android.Net.Uri;
 
 namespace AndroidHost
 {
@@ -35,6 +38,8 @@ namespace AndroidHost
             ["deny"] = (_, _) => AnswerPrompt(false),
             ["js"] = CallPage,
             ["link"] = (launcher, url) => ShownWebView(launcher).FollowLink(url),
+            ["file"] = (launcher, accept) => ShownWebView(launcher).OpenFileInput(accept),
+            ["media"] = RequestMedia,
             ["push token"] = (launcher, token) => launcher.CreateMessagingService().OnNewToken(token),
             ["push message"] = (launcher, json) => launcher.CreateMessagingService().OnMessageReceived(Message(json)),
             ["open notification"] = (_, _) =>
@@ -48,6 +53,15 @@ namespace AndroidHost
             ["state analytics"] = (_, _) => State("analytics", [$"collection {(FirebaseAnalytics.GetInstance(null).CollectionEnabled ? "on" : "off")}"]),
             ["state page"] = (launcher, _) => State("page", ShownWebView(launcher).EvaluatedScripts.Select(script => "script " + script)),
             ["camera"] = (_, file) => AndroidX.Camera.Core.BackCamera.ImageFile = File.Exists(file) ? Path.GetFullPath(file) : throw new CommandException($"no file {file}"),
+            ["pick"] = Pick,
+            ["install"] = (_, package) => Apps.Install(package),
+            ["uninstall"] = (_, package) => Apps.Uninstall(package),
+            ["printer"] = (_, state) => PrintManager.PrinterOn = state switch
+            {
+                "on" => true,
+                "off" => false,
+                _ => throw new CommandException("printer on|off"),
+            },
             ["quit"] = (launcher, _) => launcher.Quit(),
         };
 
@@ -112,6 +126,21 @@ namespace AndroidHost
         private static View ShownView(Launcher launcher, string id) =>
             Screen.Shown(launcher.Top.Window.DecorView).FirstOrDefault(v => Screen.IdName(v) == id) ?? throw new CommandException($"no view #{id} is shown");
 
+        /// <summary>
+        /// The other app started for a result answers: `cancel` cancels, else the file picked is its data.
+        /// </summary>
+        private static void Pick(Launcher launcher, string file)
+        {
+            if (file == "cancel")
+            {
+                launcher.Answer(Result.Canceled, null);
+            }
+            else
+            {
+                launcher.Answer(Result.Ok, new Intent(null, Uri.FromFile(new Java.IO.File(File.Exists(file) ? Path.GetFullPath(file) : throw new CommandException($"no file {file}")))));
+            }
+        }
+
         private static void AnswerPrompt(bool allow)
         {
             if (Device.PermissionPrompt == null)
@@ -144,6 +173,16 @@ namespace AndroidHost
             {
                 Console.WriteLine($"{part} {line}");
             }
+        }
+
+        /// <summary>
+        /// The shown page asks for the camera and the microphone, for its own origin or for that of a frame it
+        /// embeds.
+        /// </summary>
+        private static void RequestMedia(Launcher launcher, string origin)
+        {
+            var page = ShownWebView(launcher);
+            page.RequestMedia(origin.Length > 0 ? origin : new System.Uri(page.Url).GetLeftPart(UriPartial.Authority));
         }
 
         private static WebView ShownWebView(Launcher launcher) =>

@@ -3,17 +3,20 @@
 // "text", image= size of an image view's picture, url= of a web view, checked, gone/invisible; the children of a
 // hidden view are not shown, nor those laid out wholly beside their parent, as a pager's other pages), the dialogs
 // and snackbars showing over it and the permission prompt, or `closed` once the app has ended; then the
-// notifications in the shade, the marketing SDK's contact, and the analytics events, toasts and intents for other
-// apps since the last screen. `end` closes each screen.
+// notifications in the shade, the marketing SDK's contact and geofencing, and the analytics events, toasts, intents
+// for other apps, print jobs and review sheets since the last screen. `end` closes each screen.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using Android.App;
+using Android.Content;
+using Android.Print;
 using Android.Views;
 using Android.Webkit;
 using Android.Widget;
 using AndroidX.AppCompat.App;
+using Com.Zenlevo.Solretectestbinding;
 using Firebase.Analytics;
 using SolretecSdk;
 
@@ -25,6 +28,8 @@ namespace AndroidHost
         private int toastsSeen;
         private int eventsSeen;
         private int startsSeen;
+        private int printsSeen;
+        private int reviewsSeen;
 
         public Screen(Launcher launcher)
         {
@@ -85,6 +90,14 @@ namespace AndroidHost
                 {
                     Console.WriteLine($"prompt {string.Join(' ', prompt.Permissions)}");
                 }
+                foreach (var page in Shown(activity.Window.DecorView).OfType<WebView>())
+                {
+                    foreach (var result in page.PageResults)
+                    {
+                        Console.WriteLine($"page {result}");
+                    }
+                    page.PageResults.Clear();
+                }
             }
             foreach (var notification in Notifications.Shown)
             {
@@ -93,6 +106,10 @@ namespace AndroidHost
             if (Sdk.Contact is { } contact)
             {
                 Console.WriteLine($"contact {contact.FieldId} {Quote(contact.Value)}");
+            }
+            if (EntryPoint.Instance.IsGeofencingEnabled)
+            {
+                Console.WriteLine("geofencing on");
             }
             var analytics = FirebaseAnalytics.GetInstance(null).Events;
             foreach (var (name, parameters) in analytics.Skip(eventsSeen))
@@ -110,6 +127,19 @@ namespace AndroidHost
                 Console.WriteLine($"intent {(started.RequestCode != null ? "for result " : "")}{started.Intent}");
             }
             startsSeen = Device.StartedActivities.Count;
+            if (Application.Context?.GetSystemService(Context.PrintService) is PrintManager printer)
+            {
+                foreach (var job in printer.PrintJobs.Skip(printsSeen))
+                {
+                    Console.WriteLine($"print {Quote(job.Name)} {job.Attributes?.Size?.Id} {(job.IsFailed ? "failed" : "queued")}");
+                }
+                printsSeen = printer.PrintJobs.Count;
+            }
+            foreach (var _ in Device.ReviewFlows.Skip(reviewsSeen))
+            {
+                Console.WriteLine("review sheet");
+            }
+            reviewsSeen = Device.ReviewFlows.Count;
             Console.WriteLine("end");
         }
 

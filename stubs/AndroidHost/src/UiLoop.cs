@@ -1,6 +1,6 @@
 // Stands in for the device's main looper: the app's UI thread runs the callbacks posted to it one at a time, in
-// order. The app is idle when the queue has been empty, with no HTTP request of the process in flight and no work
-// of its thread pool queued, running or done, for a short quiet period.
+// order. The app is idle when the queue has been empty, with no HTTP request of the process in flight and no
+// background work queued or running on the thread pool, for a short quiet period.
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -17,7 +17,6 @@ namespace AndroidHost
         private readonly int threadId = Environment.CurrentManagedThreadId;
         private long lastBusy = Stopwatch.GetTimestamp();
         private int requestsInFlight;
-        private long poolWorkDone;
 
         public UiLoop()
         {
@@ -28,12 +27,10 @@ namespace AndroidHost
         {
             get
             {
-                var done = ThreadPool.CompletedWorkItemCount;
-                ThreadPool.GetMaxThreads(out var workers, out _);
-                ThreadPool.GetAvailableThreads(out var freeWorkers, out _);
-                if (done != poolWorkDone || ThreadPool.PendingWorkItemCount > 0 || freeWorkers < workers)
+                ThreadPool.GetMaxThreads(out int workers, out _);
+                ThreadPool.GetAvailableThreads(out int idleWorkers, out _);
+                if (ThreadPool.PendingWorkItemCount > 0 || idleWorkers < workers)
                 {
-                    poolWorkDone = done;
                     Volatile.Write(ref lastBusy, Stopwatch.GetTimestamp());
                 }
                 return queue.Count == 0 && Volatile.Read(ref requestsInFlight) == 0 && Stopwatch.GetElapsedTime(Volatile.Read(ref lastBusy)) >= QuietPeriod;
