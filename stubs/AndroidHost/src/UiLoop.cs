@@ -14,7 +14,6 @@ namespace AndroidHost
         private static readonly TimeSpan QuietPeriod = TimeSpan.FromMilliseconds(50);
 
         private readonly BlockingCollection<(SendOrPostCallback Callback, object State)> queue = new();
-        private readonly int threadId = Environment.CurrentManagedThreadId;
         private long lastBusy = Stopwatch.GetTimestamp();
         private int requestsInFlight;
 
@@ -38,20 +37,6 @@ namespace AndroidHost
         }
 
         public override void Post(SendOrPostCallback d, object state) => queue.Add((d, state));
-
-        public override void Send(SendOrPostCallback d, object state)
-        {
-            if (Environment.CurrentManagedThreadId == threadId)
-            {
-                d(state);
-                return;
-            }
-            using var done = new ManualResetEventSlim();
-            Post(s => { try { d(s); } finally { done.Set(); } }, state);
-            done.Wait();
-        }
-
-        public override SynchronizationContext CreateCopy() => this;
 
         /// <summary>
         /// Runs the next callback, waiting for one at most the given time; false when none came.

@@ -1,15 +1,12 @@
-using Android.Graphics;
 using AndroidX.Camera.Core;
 
 namespace Jalnotec.Customer.Droid.Views.VisionBase
 {
     /// <summary>
-    /// Recognizes what camera frames or bitmaps show, drawing the results on an overlay.
+    /// Recognizes what camera frames show, drawing the results on an overlay.
     /// </summary>
     public interface IVisionImageProcessor
     {
-        void ProcessBitmap(Bitmap bitmap, GraphicOverlay graphicOverlay);
-
         void ProcessImageProxy(IImageProxy image, GraphicOverlay graphicOverlay);
 
         void Stop();
@@ -31,20 +28,7 @@ namespace Jalnotec.Customer.Droid.Views.VisionBase
     [System.Flags]
     public enum MLBarcodeFormats
     {
-        Unknown = -1,
-        All = 0,
-        Code128 = 1,
-        Code39 = 2,
-        Code93 = 4,
-        Codabar = 8,
-        DataMatrix = 16,
         Ean13 = 32,
-        Ean8 = 64,
-        Itf = 128,
-        QrCode = 256,
-        UpcA = 512,
-        UpcE = 1024,
-        Pdf417 = 2048,
-        Aztec = 4096
+        QrCode = 256
     }
 }
