@@ -14,7 +14,7 @@ namespace Jalnotec.Tests.App
         /// <summary>
         /// Logged in on the main screen, notifications allowed and the location rationale cancelled.
         /// </summary>
-        private static HostSession OnMain(ShopServer.Server server)
+        internal static HostSession OnMain(ShopServer.Server server)
         {
             var app = WebScreenTests.LogIn(server);
             app.Send("allow");
@@ -126,7 +126,7 @@ namespace Jalnotec.Tests.App
         public void BelowApi29ADownloadAsksForStorageAlwaysWithTheRationaleAndNotificationsAreNotAsked()
         {
             using var server = ShopServer.Server.Start(0);
-            using var app = HostSession.Start(["--sdk", "28"], ("JALNOTEC_ROOT_URL", server.BaseUrl));
+            using var app = HostSession.Start(server, "--sdk", "28");
 
             Assert.Contains("dialog \"JALNOTEC IN IHRER NÄHE\"", app.Send("tap intro_page_login"));
             app.Send("tap cancel");
@@ -139,7 +139,7 @@ namespace Jalnotec.Tests.App
         public void AcceptedLocationTurnsGeofencingOnNowAndAtTheNextStart()
         {
             using var server = ShopServer.Server.Start(0);
-            using var first = HostSession.Start(("JALNOTEC_ROOT_URL", server.BaseUrl));
+            using var first = HostSession.Start(server);
 
             Assert.Contains("prompt android.permission.POST_NOTIFICATIONS", first.Send("tap intro_page_login"));
             Assert.Contains("dialog \"JALNOTEC IN IHRER NÄHE\"", first.Send("allow"));

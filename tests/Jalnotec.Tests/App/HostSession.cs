@@ -15,17 +15,17 @@ namespace Jalnotec.Tests.App
     {
         private static readonly TimeSpan Timeout = TimeSpan.FromSeconds(30);
 
+        private readonly ShopServer.Server server;
         private readonly string[] arguments;
-        private readonly (string Name, string Value)[] environment;
         private readonly Process process;
         private readonly BlockingCollection<string> lines = new();
         private readonly StringBuilder errors = new();
 
-        private HostSession(string storage, string[] arguments, (string Name, string Value)[] environment)
+        private HostSession(string storage, ShopServer.Server server, string[] arguments)
         {
             Storage = storage;
+            this.server = server;
             this.arguments = arguments;
-            this.environment = environment;
             var start = new ProcessStartInfo(Environment.GetEnvironmentVariable("DOTNET_HOST_PATH") ?? "dotnet")
             {
                 ArgumentList = { "exec", Path.Combine(AppContext.BaseDirectory, "AndroidHost.dll"), "--storage", storage },
@@ -38,9 +38,9 @@ namespace Jalnotec.Tests.App
             {
                 start.ArgumentList.Add(argument);
             }
-            foreach (var (name, value) in environment)
+            if (server != null)
             {
-                start.Environment[name] = value;
+                start.Environment["JALNOTEC_ROOT_URL"] = server.BaseUrl;
             }
             process = new Process { StartInfo = start };
             process.OutputDataReceived += (sender, e) =>
@@ -71,18 +71,16 @@ namespace Jalnotec.Tests.App
 
         public string Screen { get; private set; }
 
-        public static HostSession Start(params (string Name, string Value)[] environment) => Start([], environment);
-
         /// <summary>
-        /// The app started with more host options (e.g. --sdk 28).
+        /// The app started against the given shop server, if any, with more host options (e.g. --sdk 28).
         /// </summary>
-        public static HostSession Start(string[] arguments, params (string Name, string Value)[] environment) =>
-            new HostSession(Path.Combine(Path.GetTempPath(), "jalnotec-tests", Guid.NewGuid().ToString("N")), arguments, environment);
+        public static HostSession Start(ShopServer.Server server = null, params string[] arguments) =>
+            new HostSession(Path.Combine(Path.GetTempPath(), "jalnotec-tests", Guid.NewGuid().ToString("N")), server, arguments);
 
         /// <summary>
         /// The app started again on the same device, once this session has quit, with the given host options.
         /// </summary>
-        public HostSession StartAgain(params string[] options) => new HostSession(Storage, [.. arguments, .. options], environment);
+        public HostSession StartAgain(params string[] options) => new HostSession(Storage, server, [.. arguments, .. options]);
 
         public string Send(string command)
         {

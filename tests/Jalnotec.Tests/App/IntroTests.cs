@@ -9,7 +9,7 @@ namespace Jalnotec.Tests.App
         public void TheIntroSlidesToTheNextPageAndLoginTracksThePageItWasOn()
         {
             using var server = ShopServer.Server.Start(0);
-            using var app = HostSession.Start(("JALNOTEC_ROOT_URL", server.BaseUrl));
+            using var app = HostSession.Start(server);
 
             Assert.Contains(Slider("Jalnotec belohnt Treue mit 2% Bonus.", "Beim Einkaufen Treuebonus sammeln, in allen Filialen und im Web-Shop.", 0), app.Screen);
 

@@ -46,20 +46,11 @@ namespace Jalnotec.Tests.App
         }
 
         [Fact]
-        public void TrackingAllowedWhileLoggedInSetsTheShoppersContact()
+        public void TrackingAllowedSetsTheShoppersContactAndDisallowedStopsAnalyticsClearsItAndIsSaved()
         {
             using var server = ShopServer.Server.Start(0);
             using var app = LogIn(server);
-
             Assert.Contains("contact 7002 \"A100042\"", app.Send("js setTrackingAllowed true"));
-        }
-
-        [Fact]
-        public void TrackingDisallowedStopsAnalyticsClearsTheContactAndIsSaved()
-        {
-            using var server = ShopServer.Server.Start(0);
-            using var app = LogIn(server);
-            app.Send("js setTrackingAllowed true");
 
             Assert.DoesNotContain("contact", app.Send("js setTrackingAllowed false"));
             Assert.Contains("analytics collection off\n", app.Send("state analytics"));
@@ -87,17 +78,6 @@ namespace Jalnotec.Tests.App
             app.Send("js getVersion");
 
             Assert.Contains("page script window.consumer.setVersion(3)\n", app.Send("state page"));
-        }
-
-        [Fact]
-        public void TheIntroScreenAndTheButtonsAreTrackedAsAnalyticsEvents()
-        {
-            using var server = ShopServer.Server.Start(0);
-            using var app = HostSession.Start(("JALNOTEC_ROOT_URL", server.BaseUrl));
-
-            Assert.Contains("analytics openScreen screenName=\"App Homescreen\"\n", app.Screen);
-            Assert.Contains("analytics genericEvent category=\"App Button\" action=\"Click\" label=\"Login\" screenName=\"App Homescreen\"\n", app.Send("tap intro_page_login"));
-            Assert.Contains("analytics genericEvent category=\"App Button\" action=\"click\" label=\"Shop\" screenName=\"App Mainscreen\"\n", app.Send("tap bottomBarShop"));
         }
     }
 }

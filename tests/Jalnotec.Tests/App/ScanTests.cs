@@ -11,10 +11,7 @@ namespace Jalnotec.Tests.App
         public void ScannerAsksForTheCameraAndOpensTheShopSearchOfTheCodeInItsFrame()
         {
             using var server = ShopServer.Server.Start(0);
-            using var app = HostSession.Start(("JALNOTEC_ROOT_URL", server.BaseUrl));
-            app.Send("tap intro_page_login");
-            app.Send("deny");
-            app.Send("tap cancel");
+            using var app = DeviceJobTests.OnMain(server);
 
             Assert.Contains("prompt android.permission.CAMERA", app.Send("tap bottomBarScan"));
             var denied = app.Send("deny");

@@ -10,7 +10,7 @@ namespace Jalnotec.Tests.App
         public void LoginFromTheIntroOpensTheMainScreenLoggedInAndFillsTheOfflineCache()
         {
             using var server = ShopServer.Server.Start(0);
-            using var app = HostSession.Start(("JALNOTEC_ROOT_URL", server.BaseUrl));
+            using var app = HostSession.Start(server);
 
             Assert.Contains("Button #intro_page_login \"Login\"", app.Screen);
             Assert.True(Directory.Exists(Path.Combine(app.Storage, "files", "OfflineData")));

@@ -7,7 +7,7 @@ namespace Jalnotec.Tests.App
     {
         internal static HostSession LogIn(ShopServer.Server server)
         {
-            var app = HostSession.Start(("JALNOTEC_ROOT_URL", server.BaseUrl));
+            var app = HostSession.Start(server);
             app.Send("tap intro_page_login");
             return app;
         }
@@ -24,6 +24,7 @@ namespace Jalnotec.Tests.App
                 var screen = app.Send("tap bottomBar" + tab);
                 Assert.Contains($"{web}{path}\n", screen);
                 Assert.Contains($"#bottomBar{tab} checked", screen);
+                Assert.Contains($"analytics genericEvent category=\"App Button\" action=\"click\" label=\"{tab}\" screenName=\"App Mainscreen\"\n", screen);
             }
             Assert.Contains("#bottomBarShop checked", app.Send("link /kaffee"));
             Assert.Contains("#bottomBarPluscard checked", app.Send("link /profil/pluscard-bonus-detail"));
