@@ -336,6 +336,16 @@ namespace Jalnotec.Customer.Droid
 			public const int redeemedVoucherItem = 2131165198;
 		}
 		
+		public partial class Mipmap
+		{
+			
+			// aapt resource value: 0x7F080000
+			public const int jalnotec_app_icon = 2131230720;
+			
+			// aapt resource value: 0x7F080001
+			public const int jalnotec_app_round_icon = 2131230721;
+		}
+		
 		public partial class String
 		{
 			
@@ -385,6 +395,13 @@ namespace Jalnotec.Customer.Droid
 			public const int app_not_installed = 2131296270;
 		}
 		
+		public partial class Style
+		{
+			
+			// aapt resource value: 0x7F0A0000
+			public const int Theme_Default = 2131361792;
+		}
+		
 		public partial class Styleable
 		{
 			
@@ -410,6 +427,13 @@ namespace Jalnotec.Customer.Droid
 			
 			// aapt resource value: 4
 			public const int BottomBarToggleButton_textSize = 4;
+		}
+		
+		public partial class Xml
+		{
+			
+			// aapt resource value: 0x7F0B0000
+			public const int file_paths = 2131427328;
 		}
 	}
 }

@@ -1,6 +1,8 @@
+using System.Collections.Generic;
 using System.IO;
 using System.Threading;
 using System.Threading.Tasks;
+using Jalnotec.Customer.Engine;
 using Jalnotec.Customer.Engine.Common;
 using Jalnotec.Customer.Engine.Services.Abstract;
 using Jalnotec.Customer.Engine.ViewModels;
@@ -15,17 +17,13 @@ namespace Jalnotec.Tests
         {
             using var app = TestApp.Start();
             var offline = app.Resolve<IOfflineManager>();
-            var answers = app.Server.Answers;
-            answers["/service/profile/GetProfileData"] = "[{\"billingAddress\":{\"firstName\":\"Anna\"}},null]";
-            answers["/service/profile/GetLoyaltyCards"] = "[[{\"number\":\"2501\"}],null]";
-            answers["/service/profile/GetPlusCardInfo"] = "[{\"currentBalance\":12.5},null]";
-            answers["/service/order/GetBonusVouchers"] = "[{\"bonusTotal\":10,\"vouchersCurrent\":[{\"voucherId\":\"V1\"}],\"vouchersHistory\":[]},null]";
+            EngineJobTests.AnswerOfflineData(app, "2501", "Discount");
             await offline.RefreshAllContentAsync(null, CancellationToken.None);
 
-            answers["/service/profile/GetLoyaltyCards"] = "[[{\"number\":\"3702\"}],{\"messageType\":\"Error\",\"message\":\"Session expired\",\"handled\":false}]";
-            answers["/service/order/GetBonusVouchers"] = "[null,null]";
-            answers.Remove("/service/profile/GetPlusCardInfo");
-            answers["/service/profile/GetProfileData"] = "[{\"billingAddress\":{\"firstName\":\"Berta\"}},null]";
+            app.Server.Answers["/service/profile/GetLoyaltyCards"] = "[[{\"number\":\"3702\"}],{\"messageType\":\"Error\",\"message\":\"Session expired\",\"handled\":false}]";
+            app.Server.Answers["/service/order/GetBonusVouchers"] = "[null,null]";
+            app.Server.Answers.Remove("/service/profile/GetPlusCardInfo");
+            app.Server.Answers["/service/profile/GetProfileData"] = "[{\"billingAddress\":{\"firstName\":\"Berta\"}},null]";
             await offline.RefreshAllContentAsync(null, CancellationToken.None);
 
             Assert.Equal("2501", (await offline.GetLoyaltyCardsAsync()).Number);
@@ -47,6 +45,17 @@ namespace Jalnotec.Tests
             Assert.False(File.Exists(Path.Combine(app.Folder, "LoyaltyCards.json")));
             Assert.Equal("1", File.ReadAllText(Path.Combine(app.Folder, "version.txt")));
             Assert.True(Directory.Exists(Path.Combine(app.Folder, "Resources")));
+        }
+
+        [Fact]
+        public async Task APushBeforeStartOpensTheMainScreenOnItsAddress()
+        {
+            using var app = TestApp.Start(Language.French);
+            Globals.HandleNotificationOpened("navigate", new Dictionary<string, string> { ["url"] = "/aktionen" });
+
+            var master = await EngineJobTests.StartAsync(app, TestApp.Profile("u-1"));
+
+            Assert.Equal("https://www.shop.example/fr/aktionen", Assert.IsType<MainViewModel>(master.Content).RequestedAddress.Url);
         }
 
         [Fact]

@@ -66,7 +66,7 @@ namespace Jalnotec.Tests
         /// <summary>
         /// A profile cookie as the shop sets it: a JWT whose claim "user" is JSON {id, tid, addrkey}.
         /// </summary>
-        public static string Profile(string id, string tid, string addrkey)
+        public static string Profile(string id, string tid = "t-1", string addrkey = "a-1")
         {
             var user = $"{{\"id\":\"{id}\",\"tid\":\"{tid}\",\"addrkey\":\"{addrkey}\"}}";
             return new JwtSecurityTokenHandler().WriteToken(new JwtSecurityToken(claims: new[] { new Claim("user", user) }));
@@ -148,17 +148,23 @@ namespace Jalnotec.Tests
     }
 
     /// <summary>
-    /// The shop server: answers each path from Answers, everything else with 404.
+    /// The shop server: answers each path from Answers (JSON text or bytes), everything else with 404.
     /// </summary>
     public class Server : HttpMessageHandler, ISystemManager
     {
-        public readonly Dictionary<string, string> Answers = new Dictionary<string, string>();
+        public readonly Dictionary<string, object> Answers = new Dictionary<string, object>();
+        public readonly List<string> Requests = new List<string>();
 
         public HttpMessageHandler CreateMessageHandler(CookieContainer cookieContainer) => this;
 
-        protected override Task<HttpResponseMessage> SendAsync(HttpRequestMessage request, CancellationToken ct)
-            => Task.FromResult(Answers.TryGetValue(request.RequestUri.AbsolutePath, out var answer)
-                ? new HttpResponseMessage(HttpStatusCode.OK) { Content = new StringContent(answer) }
-                : new HttpResponseMessage(HttpStatusCode.NotFound));
+        protected override async Task<HttpResponseMessage> SendAsync(HttpRequestMessage request, CancellationToken ct)
+        {
+            var body = request.Content == null ? "" : await request.Content.ReadAsStringAsync(ct);
+            lock (Requests)
+                Requests.Add($"{request.Method} {request.RequestUri} {body}".TrimEnd());
+            return Answers.TryGetValue(request.RequestUri.AbsolutePath, out var answer)
+                ? new HttpResponseMessage(HttpStatusCode.OK) { Content = answer is byte[] bytes ? new ByteArrayContent(bytes) : new StringContent((string)answer) }
+                : new HttpResponseMessage(HttpStatusCode.NotFound);
+        }
     }
 }

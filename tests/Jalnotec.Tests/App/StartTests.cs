@@ -27,5 +27,19 @@ namespace Jalnotec.Tests.App
             Assert.DoesNotContain("BROT2X", File.ReadAllText(Path.Combine(offline, "PersonalizedOffers.json")));
             Assert.Equal(new[] { "coffee.png" }, Directory.GetFiles(Path.Combine(offline, "Resources")).Select(Path.GetFileName));
         }
+        [Fact]
+        public void WithoutAServerTheAppStartsLoggedOutAndLoginAsksForTheLoginPage()
+        {
+            var gone = ShopServer.Server.Start(0);
+            gone.Dispose();
+            using var app = HostSession.Start(gone);
+
+            Assert.Contains("Button #intro_page_login \"Login\"", app.Screen);
+
+            var main = app.Send("tap intro_page_login");
+
+            Assert.Contains("BottomBarView #bottomBar", main);
+            Assert.Contains($"WebView #webview url={gone.BaseUrl}/login\n", main);
+        }
     }
 }

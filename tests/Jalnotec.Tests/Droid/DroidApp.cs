@@ -32,13 +32,15 @@ namespace Jalnotec.Tests.Droid
 
         public static DroidApp Start() => new DroidApp();
 
+        public T Resolve<T>() => IoCRegistrar.Resolve<T>();
+
         /// <summary>
         /// The main screen's layout as MainActivity sets it, bound by MainBinder to a new MainViewModel and
         /// resumed.
         /// </summary>
         public (ViewGroup Root, MainViewModel ViewModel) ShowMain()
         {
-            var viewModel = IoCRegistrar.Resolve<MainViewModel>();
+            var viewModel = Resolve<MainViewModel>();
             Activity.SetContentView(Resource.Layout.portrait_main);
             var root = Activity.FindViewById<ViewGroup>(Resource.Id.content_frame);
             var binder = new Jalnotec.Customer.Droid.Binders.MainBinder(Activity, null, viewModel, root, Activity.SupportActionBar, false);

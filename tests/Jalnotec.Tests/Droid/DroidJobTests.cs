@@ -5,10 +5,15 @@ using Android.Views;
 using Android.Webkit;
 using Android.Widget;
 using Jalnotec.Customer.Droid;
+using Jalnotec.Customer.Droid.Binders.Core;
+using Jalnotec.Customer.Droid.Core;
+using Jalnotec.Customer.Droid.Services.Implementation;
 using Jalnotec.Customer.Droid.Views;
 using Jalnotec.Customer.Droid.Views.Pluscard;
 using Jalnotec.Customer.Droid.Views.VisionBase;
 using Jalnotec.Customer.Engine;
+using Jalnotec.Customer.Engine.Common;
+using Jalnotec.Customer.Engine.ViewModels;
 using Xunit;
 using ZXing;
 using ZXing.Common;
@@ -36,6 +41,36 @@ namespace Jalnotec.Tests.Droid
         }
 
         [Fact]
+        public void TappingATabNavigatesToItsSection()
+        {
+            using var app = DroidApp.Start();
+            var (root, viewModel) = app.ShowMain();
+            var bar = root.FindViewById<BottomBarView>(Resource.Id.bottomBar);
+
+            bar.Profile.PerformClick();
+
+            Assert.Equal(MainSection.Profile, viewModel.Section);
+            Assert.True(bar.Profile.Checked);
+            Assert.StartsWith(Globals.RootUrl, root.FindViewById<WebView>(Resource.Id.webview).Url);
+        }
+
+        [Fact]
+        public void WebViewBinderHandsAFinishedPageAddressToTheViewModel()
+        {
+            using var app = DroidApp.Start();
+            var viewModel = app.Resolve<MainViewModel>();
+            var webView = new WebView(app.Activity, null);
+            var webViewClient = new JalnotecWebViewClient(app.Activity);
+            var chromeClient = new JalnotecWebChromeClient(app.Activity, app.Resolve<IPermissionManager>());
+            using var binder = new WebViewBinder(webView, webViewClient, chromeClient, viewModel, new ProgressBar(app.Activity, null));
+
+            webViewClient.OnPageFinished(webView, Globals.RootUrl + "/profil");
+
+            Assert.Equal(Globals.RootUrl + "/profil", viewModel.Address);
+            Assert.True(viewModel.IsFirstPageLoaded);
+        }
+
+        [Fact]
         public void LoyaltyCardRendersTheQrCodeOfTheCardString()
         {
             using var app = DroidApp.Start();
@@ -51,7 +86,6 @@ namespace Jalnotec.Tests.Droid
             var result = new QRCodeReader().decode(new BinaryBitmap(new HybridBinarizer(new RGBLuminanceSource(gray, bitmap.Width, bitmap.Height, RGBLuminanceSource.BitmapFormat.Gray8))));
             Assert.Equal("2500001234567", result.Text);
         }
-
         [Fact]
         public void TheScannerIgnoresTheSameCodeAgainWithinThreeSeconds()
         {

@@ -28,7 +28,20 @@ namespace Jalnotec.Customer.Droid.Views.VisionBase
     [System.Flags]
     public enum MLBarcodeFormats
     {
+        Unknown = -1,
+        All = 0,
+        Code128 = 1,
+        Code39 = 2,
+        Code93 = 4,
+        Codabar = 8,
+        DataMatrix = 16,
         Ean13 = 32,
-        QrCode = 256
+        Ean8 = 64,
+        Itf = 128,
+        QrCode = 256,
+        UpcA = 512,
+        UpcE = 1024,
+        Pdf417 = 2048,
+        Aztec = 4096
     }
 }
