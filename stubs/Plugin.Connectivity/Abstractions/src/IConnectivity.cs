@@ -12,7 +12,6 @@ namespace Plugin.Connectivity.Abstractions
 
     public class ConnectivityChangedEventArgs : EventArgs
     {
-        public bool IsConnected { get; set; }
     }
 
     public delegate void ConnectivityChangedEventHandler(object sender, ConnectivityChangedEventArgs e);

@@ -19,7 +19,7 @@ namespace Plugin.Connectivity
 
         private void Device_NetworkChanged(object sender, EventArgs e)
         {
-            ConnectivityChanged?.Invoke(this, new ConnectivityChangedEventArgs { IsConnected = IsConnected });
+            ConnectivityChanged?.Invoke(this, new ConnectivityChangedEventArgs());
         }
 
         public void Dispose()

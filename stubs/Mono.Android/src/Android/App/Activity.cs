@@ -136,10 +136,6 @@ namespace Android.App {
 			OnDestroy ();
 		}
 
-		public void PerformSaveInstanceState (Bundle outState) => OnSaveInstanceState (outState);
-
-		public void PerformRestoreInstanceState (Bundle savedInstanceState) => OnRestoreInstanceState (savedInstanceState);
-
 		public void PerformActivityResult (int requestCode, Result resultCode, Intent? data) => OnActivityResult (requestCode, resultCode, data);
 	}
 

@@ -47,11 +47,9 @@ namespace Android.App {
 		{
 		}
 
-		public bool Indeterminate { get; set; }
-
 		public static ProgressDialog Show (Context context, string? title, string? message, bool indeterminate)
 		{
-			var dialog = new ProgressDialog (context) { Title = title, Message = message, Indeterminate = indeterminate };
+			var dialog = new ProgressDialog (context) { Title = title, Message = message };
 			dialog.Show ();
 			return dialog;
 		}

@@ -32,15 +32,9 @@ namespace Android.App {
 		public NotificationChannel (string id, string name, NotificationImportance importance)
 		{
 			Id = id;
-			Name = name;
-			Importance = importance;
 		}
 
 		public string Id { get; }
-
-		public string Name { get; }
-
-		public NotificationImportance Importance { get; }
 
 		public string? Description { get; set; }
 	}
@@ -59,8 +53,6 @@ namespace Android.App {
 
 	public enum DownloadStatus {
 		Pending = 1,
-		Running = 2,
-		Paused = 4,
 		Successful = 8,
 		Failed = 16,
 	}
@@ -157,11 +149,7 @@ namespace Android.App {
 			internal long Id { get; set; }
 			internal Uri Uri { get; }
 			internal List<(string Header, string Value)> Headers { get; } = new ();
-			internal bool AllowedOverRoaming { get; private set; } = true;
-			internal string? Title { get; private set; }
-			internal string? Description { get; private set; }
 			internal (string DirType, string SubPath)? Destination { get; private set; }
-			internal string? MimeType { get; private set; }
 			internal DownloadStatus Status { get; set; } = DownloadStatus.Pending;
 			internal string? LocalUri { get; set; }
 			internal int Reason { get; set; }
@@ -172,23 +160,11 @@ namespace Android.App {
 				return this;
 			}
 
-			public Request SetAllowedOverRoaming (bool allowed)
-			{
-				AllowedOverRoaming = allowed;
-				return this;
-			}
+			public Request SetAllowedOverRoaming (bool allowed) => this;
 
-			public Request SetTitle (string title)
-			{
-				Title = title;
-				return this;
-			}
+			public Request SetTitle (string title) => this;
 
-			public Request SetDescription (string description)
-			{
-				Description = description;
-				return this;
-			}
+			public Request SetDescription (string description) => this;
 
 			public Request SetDestinationInExternalPublicDir (string dirType, string subPath)
 			{
@@ -196,11 +172,7 @@ namespace Android.App {
 				return this;
 			}
 
-			public Request SetMimeType (string mimeType)
-			{
-				MimeType = mimeType;
-				return this;
-			}
+			public Request SetMimeType (string mimeType) => this;
 		}
 	}
 }

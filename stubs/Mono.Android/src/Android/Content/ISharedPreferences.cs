@@ -75,7 +75,6 @@ namespace Android.Content {
 				return values.GetValueOrDefault (key);
 		}
 
-		// A change to null removes the key.
 		sealed class Editor (SharedPreferences prefs) : Java.Lang.Object, ISharedPreferencesEditor {
 
 			readonly Dictionary<string, object?> changes = new ();

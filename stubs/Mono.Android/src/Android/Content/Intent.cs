@@ -164,12 +164,6 @@ namespace Android.Content {
 			return intent;
 		}
 
-		public int DescribeContents () => 0;
-
-		public void WriteToParcel (Parcel dest, [GeneratedEnum] ParcelableWriteFlags flags)
-		{
-		}
-
 		public override string ToString () =>
 			"Intent {" + string.Concat (new [] { ("act", Action), ("dat", Data?.ToString ()), ("typ", Type), ("flg", Flags == 0 ? null : $"0x{(int) Flags:x}"),
 				("pkg", Package), ("cmp", Component?.ClassName), ("cat", Categories.Count == 0 ? null : string.Join (",", Categories)) }

@@ -1,7 +1,6 @@
-// Stand-in for the Android.Graphics drawing types: Color, Point, Rect, RectF, Typeface, Paint, Path, Matrix
-// and path effects keep what they are given (a typeface is plain), and Canvas draws nothing (the device has no
-// screen). Paint
-// measures text with a plain metric: each character half the text size wide, a line the text size high.
+// Stand-in for the Android.Graphics drawing types: Color, Point, Rect, RectF and Paint keep what they are given
+// (a typeface, a path, a matrix and a path effect are plain), and Canvas draws nothing (the device has no screen).
+// Paint measures text with a plain metric: each character half the text size wide, a line the text size high.
 using System;
 using Android.Runtime;
 
@@ -61,9 +60,6 @@ namespace Android.Graphics {
 
 		public int Height () => Bottom - Top;
 
-		/// <summary>
-		/// When r overlaps this rectangle, this becomes the overlap and the result is true.
-		/// </summary>
 		public bool Intersect (Rect r)
 		{
 			if (r.Left >= Right || Left >= r.Right || r.Top >= Bottom || Top >= r.Bottom)
@@ -133,17 +129,13 @@ namespace Android.Graphics {
 
 		public Cap? StrokeCap { get; set; }
 
-		public Style? PaintStyle { get; private set; }
+		public void SetStyle (Style style)
+		{
+		}
 
-		public PathEffect? PathEffect { get; private set; }
+		public PathEffect? SetPathEffect (PathEffect? effect) => effect;
 
-		public Typeface? Typeface { get; private set; }
-
-		public void SetStyle (Style style) => PaintStyle = style;
-
-		public PathEffect? SetPathEffect (PathEffect? effect) => PathEffect = effect;
-
-		public Typeface? SetTypeface (Typeface? typeface) => Typeface = typeface;
+		public Typeface? SetTypeface (Typeface? typeface) => typeface;
 
 		public float MeasureText (string text) => text.Length * TextSize / 2;
 
@@ -176,10 +168,7 @@ namespace Android.Graphics {
 
 		public CornerPathEffect (float radius)
 		{
-			Radius = radius;
 		}
-
-		public float Radius { get; }
 	}
 
 	[Register ("android/graphics/Path", DoNotGenerateAcw=true)]

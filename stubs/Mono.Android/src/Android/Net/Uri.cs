@@ -40,11 +40,5 @@ namespace Android.Net {
 		public static Uri FromFile (Java.IO.File file) => new Uri ("file://" + file.AbsolutePath);
 
 		public override string ToString () => uri;
-
-		public int DescribeContents () => 0;
-
-		public void WriteToParcel (Parcel dest, [GeneratedEnum] ParcelableWriteFlags flags)
-		{
-		}
 	}
 }

@@ -6,10 +6,6 @@ namespace Android.OS {
 
 	[Register ("android/os/Parcelable", "", "Android.OS.IParcelableInvoker")]
 	public partial interface IParcelable : IJavaObject, IJavaPeerable {
-
-		int DescribeContents ();
-
-		void WriteToParcel (Parcel dest, [GeneratedEnum] ParcelableWriteFlags flags);
 	}
 
 	[Register ("android/os/Parcelable$Creator", "", "Android.OS.IParcelableCreatorInvoker")]

@@ -1,14 +1,9 @@
 // Stand-in for Android.OS.Parcel (android.os.Parcel).
-using System;
 using Android.Runtime;
 
 namespace Android.OS {
 
 	[Register ("android/os/Parcel", DoNotGenerateAcw=true)]
 	public partial class Parcel : Java.Lang.Object {
-
-		protected Parcel (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
-		{
-		}
 	}
 }

@@ -45,12 +45,9 @@ namespace Android.Print {
 	[Register ("android/print/PrintDocumentAdapter", DoNotGenerateAcw=true)]
 	public partial class PrintDocumentAdapter : Java.Lang.Object {
 
-		internal PrintDocumentAdapter (string? documentName)
+		internal PrintDocumentAdapter ()
 		{
-			DocumentName = documentName;
 		}
-
-		public string? DocumentName { get; }
 	}
 
 	[Register ("android/print/PrintAttributes", DoNotGenerateAcw=true)]

@@ -19,10 +19,6 @@ namespace Android.Views {
 
 		readonly List<IOnLayoutChangeListener> layoutChangeListeners = new ();
 
-		public View (Context context) : this (context, null)
-		{
-		}
-
 		public View (Context context, IAttributeSet? attrs)
 		{
 			Context = context;
@@ -79,9 +75,6 @@ namespace Android.Views {
 
 		public void AddOnLayoutChangeListener (IOnLayoutChangeListener listener) => layoutChangeListeners.Add (listener);
 
-		/// <summary>
-		/// A tap: runs the click handlers; true when there were any.
-		/// </summary>
 		public virtual bool PerformClick ()
 		{
 			Click?.Invoke (this, EventArgs.Empty);
@@ -123,7 +116,7 @@ namespace Android.Views {
 			OnLayout (changed, l, t, r, b);
 			if (!changed)
 				return;
-			LayoutChange?.Invoke (this, new LayoutChangeEventArgs (this, l, t, r, b));
+			LayoutChange?.Invoke (this, new LayoutChangeEventArgs ());
 			foreach (var listener in layoutChangeListeners)
 				listener.OnLayoutChange (this, l, t, r, b, oldL, oldT, oldR, oldB);
 		}
@@ -141,17 +134,7 @@ namespace Android.Views {
 			void OnLayoutChange (View v, int left, int top, int right, int bottom, int oldLeft, int oldTop, int oldRight, int oldBottom);
 		}
 
-		public class LayoutChangeEventArgs (View v, int left, int top, int right, int bottom) : EventArgs {
-
-			public View V => v;
-
-			public int Left => left;
-
-			public int Top => top;
-
-			public int Right => right;
-
-			public int Bottom => bottom;
+		public class LayoutChangeEventArgs : EventArgs {
 		}
 	}
 

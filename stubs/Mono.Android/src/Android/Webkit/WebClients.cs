@@ -82,14 +82,8 @@ namespace Android.Webkit {
 
 		public WebResourceResponse (string? mimeType, string? encoding, Stream? data)
 		{
-			MimeType = mimeType;
-			Encoding = encoding;
 			Data = data;
 		}
-
-		public string? MimeType { get; }
-
-		public string? Encoding { get; }
 
 		public Stream? Data { get; }
 	}

@@ -1,4 +1,4 @@
-// Stand-in for Android.Webkit.WebView (android.webkit.WebView), its settings and back/forward list: a browser
+// Stand-in for Android.Webkit.WebView (android.webkit.WebView) and its settings: a browser
 // without rendering. It keeps its settings, clients, JavaScript interfaces and scripts run. A navigation (LoadUrl,
 // a link the user follows, GoBack) runs on the UI thread's synchronization context: it GETs the page over HTTP with
 // the CookieManager's cookies, stores the cookies the server sets, follows redirects (asking the client first), and
@@ -191,25 +191,23 @@ namespace Android.Webkit {
 			public override string[]? GetAcceptTypes () => acceptTypes;
 		}
 
-		public PrintDocumentAdapter CreatePrintDocumentAdapter () => new PrintDocumentAdapter (Url);
+		public PrintDocumentAdapter CreatePrintDocumentAdapter () => new PrintDocumentAdapter ();
 
-		public PrintDocumentAdapter CreatePrintDocumentAdapter (string? documentName) => new PrintDocumentAdapter (documentName);
+		public PrintDocumentAdapter CreatePrintDocumentAdapter (string? documentName) => new PrintDocumentAdapter ();
 
-		public WebBackForwardList SaveState (Bundle outState)
+		public void SaveState (Bundle outState)
 		{
 			outState.values [HistoryKey] = history.ToArray ();
 			outState.values [IndexKey] = index;
-			return new WebBackForwardList (history.ToArray (), index);
 		}
 
-		public WebBackForwardList? RestoreState (Bundle inState)
+		public void RestoreState (Bundle inState)
 		{
 			if (inState.values.GetValueOrDefault (HistoryKey) is not string[] saved)
-				return null;
+				return;
 			history.Clear ();
 			history.AddRange (saved);
 			index = (int) inState.values [IndexKey]!;
-			return new WebBackForwardList (saved, index);
 		}
 	}
 
@@ -221,22 +219,6 @@ namespace Android.Webkit {
 		public bool DomStorageEnabled { get; set; }
 
 		public int TextZoom { get; set; } = 100;
-	}
-
-	[Register ("android/webkit/WebBackForwardList", DoNotGenerateAcw=true)]
-	public partial class WebBackForwardList : Java.Lang.Object {
-
-		readonly string[] urls;
-
-		internal WebBackForwardList (string[] urls, int currentIndex)
-		{
-			this.urls = urls;
-			CurrentIndex = currentIndex;
-		}
-
-		public int CurrentIndex { get; }
-
-		public int Size => urls.Length;
 	}
 
 	[AttributeUsage (AttributeTargets.Method)]

@@ -27,10 +27,6 @@ namespace Android.Widget {
 				Text = context.Resources.Resolve (t);
 		}
 
-		public TextView (Context context, IAttributeSet? attrs, int defStyleAttr) : this (context, attrs)
-		{
-		}
-
 		public string Text {
 			get => text;
 			set {
@@ -49,9 +45,9 @@ namespace Android.Widget {
 
 		public Typeface? Typeface { get; set; }
 
-		public int CurrentTextColor { get; private set; } = Color.Black.ToArgb ();
-
-		public void SetTextColor (Color color) => CurrentTextColor = color.ToArgb ();
+		public void SetTextColor (Color color)
+		{
+		}
 	}
 
 	[Register ("android/widget/Button", DoNotGenerateAcw=true)]
@@ -62,10 +58,6 @@ namespace Android.Widget {
 		}
 
 		public Button (Context context, IAttributeSet? attrs) : base (context, attrs)
-		{
-		}
-
-		public Button (Context context, IAttributeSet? attrs, int defStyleAttr) : this (context, attrs)
 		{
 		}
 	}
@@ -97,7 +89,7 @@ namespace Android.Widget {
 				if (isChecked == value)
 					return;
 				isChecked = value;
-				CheckedChange?.Invoke (this, new CheckedChangeEventArgs (value));
+				CheckedChange?.Invoke (this, new CheckedChangeEventArgs ());
 			}
 		}
 
@@ -111,9 +103,7 @@ namespace Android.Widget {
 			return base.PerformClick ();
 		}
 
-		public class CheckedChangeEventArgs (bool isChecked) : EventArgs {
-
-			public bool IsChecked => isChecked;
+		public class CheckedChangeEventArgs : EventArgs {
 		}
 	}
 

@@ -36,26 +36,22 @@ namespace Android.Widget {
 	}
 
 	public enum ToastLength {
-		Short = 0,
 		Long = 1,
 	}
 
 	[Register ("android/widget/Toast", DoNotGenerateAcw=true)]
 	public partial class Toast : Java.Lang.Object {
 
-		Toast (string text, ToastLength duration)
+		Toast (string text)
 		{
 			Text = text;
-			Duration = duration;
 		}
 
 		public string Text { get; }
 
-		public ToastLength Duration { get; }
+		public static Toast MakeText (Context context, string text, ToastLength duration) => new Toast (text);
 
-		public static Toast MakeText (Context context, string text, ToastLength duration) => new Toast (text, duration);
-
-		public static Toast MakeText (Context context, int resId, ToastLength duration) => new Toast (context.GetString (resId), duration);
+		public static Toast MakeText (Context context, int resId, ToastLength duration) => new Toast (context.GetString (resId));
 
 		public void Show () => Device.Toasts.Add (Text);
 	}

@@ -1,5 +1,5 @@
 // Stand-in for AndroidX.AppCompat: AppCompatActivity (its support action bar, which the theme shows at
-// first), ActionBar (keeps its title and state), AlertDialog with its Builder (the buttons are Buttons that run
+// first), ActionBar (keeps its title and whether it shows), AlertDialog with its Builder (the buttons are Buttons that run
 // their handler and dismiss the dialog), AppCompatResources and AppCompatToggleButton.
 using System;
 using System.Collections.Generic;
@@ -28,21 +28,21 @@ namespace AndroidX.AppCompat.App {
 
 		public bool IsShowing { get; private set; } = true;
 
-		public bool DisplayHomeAsUpEnabled { get; private set; }
-
-		public bool HomeButtonEnabled { get; private set; }
-
-		public Drawable? Background { get; private set; }
-
 		public void Show () => IsShowing = true;
 
 		public void Hide () => IsShowing = false;
 
-		public void SetDisplayHomeAsUpEnabled (bool showHomeAsUp) => DisplayHomeAsUpEnabled = showHomeAsUp;
+		public void SetDisplayHomeAsUpEnabled (bool showHomeAsUp)
+		{
+		}
 
-		public void SetHomeButtonEnabled (bool enabled) => HomeButtonEnabled = enabled;
+		public void SetHomeButtonEnabled (bool enabled)
+		{
+		}
 
-		public void SetBackgroundDrawable (Drawable? d) => Background = d;
+		public void SetBackgroundDrawable (Drawable? d)
+		{
+		}
 	}
 
 	[Register ("androidx/appcompat/app/AppCompatDialog", DoNotGenerateAcw=true)]
@@ -68,7 +68,7 @@ namespace AndroidX.AppCompat.App {
 		{
 			var button = new Button (Context) { Text = text };
 			button.Click += (sender, e) => {
-				handler?.Invoke (this, new DialogClickEventArgs ((int) which));
+				handler?.Invoke (this, new DialogClickEventArgs ());
 				Dismiss ();
 			};
 			buttons [(int) which] = button;

@@ -1,6 +1,6 @@
 // Stand-in for AndroidX.Camera (CameraX): the camera provider binds use cases to the device's back camera.
-// Preview keeps its surface provider and ImageAnalysis its analyzer and executor, to which the back camera hands
-// its frames (IImageProxy). The back camera has a flash unit (the torch state is kept) and serves the image file
+// ImageAnalysis keeps its analyzer and executor, to which the back camera hands its frames (IImageProxy). The
+// back camera has a flash unit and serves the image file
 // set as its frame source: to each image analysis when bound, and to every bound one each time the file is set.
 using System.Collections.Generic;
 using System.IO;
@@ -29,9 +29,9 @@ namespace AndroidX.Camera.Core {
 		{
 		}
 
-		public ISurfaceProvider? SurfaceProvider { get; private set; }
-
-		public void SetSurfaceProvider (ISurfaceProvider? surfaceProvider) => SurfaceProvider = surfaceProvider;
+		public void SetSurfaceProvider (ISurfaceProvider? surfaceProvider)
+		{
+		}
 
 		public partial interface ISurfaceProvider : IJavaObject, IJavaPeerable {
 		}
@@ -129,8 +129,6 @@ namespace AndroidX.Camera.Core {
 			}
 		}
 
-		public static bool TorchOn { get; private set; }
-
 		internal List<UseCase> Bound { get; } = new ();
 
 		public ICameraControl CameraControl => this;
@@ -139,11 +137,7 @@ namespace AndroidX.Camera.Core {
 
 		public bool HasFlashUnit => true;
 
-		public IListenableFuture EnableTorch (bool torch)
-		{
-			TorchOn = torch;
-			return new DoneFuture (null);
-		}
+		public IListenableFuture EnableTorch (bool torch) => new DoneFuture (null);
 
 		internal void Serve (UseCase useCase)
 		{

@@ -29,7 +29,6 @@ namespace AndroidX.Core.Content {
 			return null;
 		}
 
-		// Runs each command on the UI thread's synchronization context, or at once where there is none.
 		sealed class MainExecutor (SynchronizationContext? ui) : Java.Lang.Object, IExecutor {
 
 			public void Execute (IRunnable command)

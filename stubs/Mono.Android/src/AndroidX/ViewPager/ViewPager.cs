@@ -35,10 +35,6 @@ namespace AndroidX.ViewPager.Widget {
 			}
 		}
 
-		/// <summary>
-		/// Setting it moves to that page (kept within the adapter's pages) and, when the page changes, raises
-		/// PageSelected.
-		/// </summary>
 		public int CurrentItem {
 			get => current;
 			set {

@@ -60,13 +60,10 @@ namespace Google.Android.Material.Snackbar {
 		Snackbar (View anchor, string text, int duration) : base (anchor)
 		{
 			Text = text;
-			Duration = duration;
 			View.AddView (new TextView (anchor.Context) { Text = text });
 		}
 
 		public string Text { get; }
-
-		public int Duration { get; }
 
 		public static Snackbar Make (View view, string text, int duration) => new Snackbar (view, text, duration);
 

@@ -30,17 +30,14 @@ namespace Xamarin.Google.MLKit.Vision.Common {
 	[Register ("com/google/mlkit/vision/common/InputImage", DoNotGenerateAcw=true)]
 	public partial class InputImage : Java.Lang.Object {
 
-		InputImage (Image image, int rotationDegrees)
+		InputImage (Image image)
 		{
 			Image = image;
-			RotationDegrees = rotationDegrees;
 		}
 
 		public Image Image { get; }
 
-		public int RotationDegrees { get; }
-
-		public static InputImage FromMediaImage (Image image, int rotationDegrees) => new InputImage (image, rotationDegrees);
+		public static InputImage FromMediaImage (Image image, int rotationDegrees) => new InputImage (image);
 	}
 }
 

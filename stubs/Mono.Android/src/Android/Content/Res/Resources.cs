@@ -88,12 +88,12 @@ namespace Android.Content.Res {
 			var m = Regex.Match (value.Trim (), @"^(-?[\d.]+)(dp|dip|sp|px)?$");
 			if (!m.Success)
 				throw new NotFoundException ($"'{value}' is not a dimension");
-			float number = float.Parse (m.Groups [1].Value, CultureInfo.InvariantCulture);
-			return m.Groups [2].Value switch {
-				"dp" or "dip" => number * DisplayMetrics.Density,
-				"sp" => number * DisplayMetrics.ScaledDensity,
-				_ => number,
+			var unit = m.Groups [2].Value switch {
+				"dp" or "dip" => ComplexUnitType.Dip,
+				"sp" => ComplexUnitType.Sp,
+				_ => ComplexUnitType.Px,
 			};
+			return TypedValue.ApplyDimension (unit, float.Parse (m.Groups [1].Value, CultureInfo.InvariantCulture), DisplayMetrics);
 		}
 
 		/// <summary>

@@ -1,14 +1,9 @@
 // Stand-in for Android.Database.Sqlite.SQLiteDatabase (android.database.sqlite.SQLiteDatabase).
-using System;
 using Android.Runtime;
 
 namespace Android.Database.Sqlite {
 
 	[Register ("android/database/sqlite/SQLiteDatabase", DoNotGenerateAcw=true)]
 	public partial class SQLiteDatabase : Java.Lang.Object {
-
-		protected SQLiteDatabase (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
-		{
-		}
 	}
 }

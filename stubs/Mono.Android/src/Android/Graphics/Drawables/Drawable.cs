@@ -1,4 +1,4 @@
-// Stand-in for Android.Graphics.Drawables: Drawable (its intrinsic size and bounds; drawing does nothing),
+// Stand-in for Android.Graphics.Drawables: Drawable (its intrinsic size; drawing does nothing),
 // VectorDrawable (a <vector> drawable resource, sized by its width and height), ColorDrawable and
 // BitmapDrawable.
 using Android.Runtime;
@@ -22,10 +22,9 @@ namespace Android.Graphics.Drawables {
 
 		public int IntrinsicHeight { get; }
 
-		public Rect Bounds { get; } = new Rect ();
-
-		public void SetBounds (int left, int top, int right, int bottom) =>
-			(Bounds.Left, Bounds.Top, Bounds.Right, Bounds.Bottom) = (left, top, right, bottom);
+		public void SetBounds (int left, int top, int right, int bottom)
+		{
+		}
 
 		public virtual void Draw (Canvas canvas)
 		{
@@ -45,10 +44,7 @@ namespace Android.Graphics.Drawables {
 
 		public ColorDrawable (Color color)
 		{
-			Color = color;
 		}
-
-		public Color Color { get; }
 	}
 
 	[Register ("android/graphics/drawable/BitmapDrawable", DoNotGenerateAcw=true)]
