@@ -2,7 +2,6 @@
 // written into an Android Bitmap, black on white.
 using Android.Graphics;
 using ZXing.Common;
-using ZXing.Rendering;
 
 namespace ZXing {
 

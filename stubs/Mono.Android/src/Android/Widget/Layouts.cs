@@ -1,6 +1,5 @@
 // Stand-in for the Android.Widget layouts that place their children as a frame does: FrameLayout,
 // RelativeLayout (its rules are not read) and AbsoluteLayout.
-using System;
 using Android.Content;
 using Android.Runtime;
 using Android.Util;

@@ -1,6 +1,5 @@
 // Stand-in for Android.Widget ImageView (keeps its drawable; a bitmap is kept in a BitmapDrawable),
 // ProgressBar (keeps its progress) and Toast (a shown toast's text is listed on the Device).
-using System;
 using Android.App;
 using Android.Content;
 using Android.Graphics;

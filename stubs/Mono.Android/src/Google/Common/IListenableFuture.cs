@@ -1,6 +1,5 @@
 // Stand-in for Google.Common.Util.Concurrent.IListenableFuture (Guava's ListenableFuture) and a future already
 // done with its value, whose listeners run on their executor at once.
-using Android.Runtime;
 using Java.Lang;
 using Java.Util.Concurrent;
 
