@@ -3,7 +3,7 @@
 // "text", image= size of an image view's picture, url= of a web view, checked, gone/invisible; the children of a
 // hidden view are not shown, nor those laid out wholly beside their parent, as a pager's other pages), the dialogs
 // and snackbars showing over it and the permission prompt, or `closed` once the app has ended; then the
-// notifications in the shade, the marketing SDK's contact and geofencing, and the analytics events, toasts, intents
+// notifications in the shade, the camera's torch, the marketing SDK's contact and geofencing, and the analytics events, toasts, intents
 // for other apps, print jobs and review sheets since the last screen. `end` closes each screen.
 using System;
 using System.Collections.Generic;
@@ -102,6 +102,10 @@ namespace AndroidHost
             foreach (var notification in Notifications.Shown)
             {
                 Console.WriteLine($"notification {Quote(notification.Title)} {Quote(notification.Body)}");
+            }
+            if (AndroidX.Camera.Core.BackCamera.TorchOn)
+            {
+                Console.WriteLine("torch on");
             }
             if (Sdk.Contact is { } contact)
             {

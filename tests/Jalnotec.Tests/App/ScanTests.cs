@@ -23,6 +23,7 @@ namespace Jalnotec.Tests.App
             var scanner = app.Send("allow");
             Assert.Contains("title \"Produktscanner\"", scanner);
             Assert.Contains("PreviewView #previewView", scanner);
+            Assert.Contains("torch on", app.Send("tap flashButton"));
             var cancelled = app.Send("back");
             Assert.DoesNotContain("#previewView", cancelled);
             Assert.Contains("#bottomBarProfile checked", cancelled);

@@ -137,7 +137,16 @@ namespace AndroidX.Camera.Core {
 
 		public bool HasFlashUnit => true;
 
-		public IListenableFuture EnableTorch (bool torch) => new DoneFuture (null);
+		/// <summary>
+		/// Whether the torch is lit; the host shows it.
+		/// </summary>
+		public static bool TorchOn { get; private set; }
+
+		public IListenableFuture EnableTorch (bool torch)
+		{
+			TorchOn = torch;
+			return new DoneFuture (null);
+		}
 
 		internal void Serve (UseCase useCase)
 		{
