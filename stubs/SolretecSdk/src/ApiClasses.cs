@@ -62,8 +62,7 @@ namespace SolretecSdk {
 
 			// The view keeps its completion listener, which hears when a load is done.
 			JavaVM.Define ("com/solretec/inapp/ui/InlineInAppView", "android/widget/LinearLayout")
-				.Overloads ("<init>", from rest in new [] { "", "Ljava/lang/Integer;", "Ljava/lang/Integer;Ljava/lang/Integer;", "Landroid/util/AttributeSet;" }
-					select $"(Landroid/content/Context;{rest})V", a => null)
+				.Method ("<init>.(Landroid/content/Context;)V", (self, a) => null)
 				.Method ($"getOnCompletionListener.(){CompletionListener}", (self, a) => self!.Value)
 				.Method ($"setOnCompletionListener.({CompletionListener})V", (self, a) => self!.Value = a [0])
 				.Method ("loadInApp.(Ljava/lang/String;)V", (self, a) => {

@@ -11,8 +11,7 @@ namespace SolretecSdk {
 
 		internal static void Define ()
 		{
-			var c = JavaVM.Define ("com/solretec/Solretec");
-			c.StaticField ("INSTANCE", new JavaObject (c))
+			var c = JavaVM.Define ("com/solretec/Solretec")
 				.Method ("setup.(Lcom/solretec/config/SolretecConfig;)V", (self, a) => {
 					Sdk.Configuration = (Configuration) ((JavaObject) a [0]!).Value!;
 					return Sdk.IsSetUp = true;
@@ -24,9 +23,7 @@ namespace SolretecSdk {
 				.WithListener ("trackDeepLink", "Landroid/app/Activity;Landroid/content/Intent;", TrackDeepLink);
 			Getters (c, "get", "Config", "Geofence", "InApp", "MessageInbox", "OnEventAction", "Predict", "Push");
 
-			var di = JavaVM.Define ("com/solretec/di/SolretecDependencyInjection");
-			di.StaticField ("INSTANCE", new JavaObject (di));
-			Getters (di, "", "DeepLinkApi", "EventServiceApi", "Geofence", "InApp", "MessageInbox", "MobileEngageApi", "OnEventAction", "Predict", "PredictRestrictedApi", "Push");
+			Getters (JavaVM.Define ("com/solretec/di/SolretecDependencyInjection"), "", "DeepLinkApi", "EventServiceApi", "MobileEngageApi", "PredictRestrictedApi");
 
 			JavaVM.Define ("com/solretec/di/SolretecComponentKt")
 				.Method ("isSolretecComponentSetup.()Z", (self, a) => Sdk.IsSetUp)

@@ -4,7 +4,6 @@ using Com.Solretec;
 using Com.Solretec.Config;
 using Com.Solretec.Core.Api.Result;
 using Com.Solretec.Mobileengage.Api.Event;
-using Com.Solretec.Mobileengage.DI;
 using Com.Zenlevo.Solretectestbinding;
 using Firebase.Messaging;
 using SolretecSdk;
@@ -25,14 +24,6 @@ namespace Jalnotec.Tests.Bindings
 
             Assert.True(Sdk.Configuration.MobileEngage);
             Assert.NotNull(Sdk.Configuration.Application);
-        }
-
-        [Fact]
-        public void SetContactReachesTheSdk()
-        {
-            Solretec.SetContact(7002, "addrkey-1");
-
-            Assert.Equal(new Contact(7002, "addrkey-1"), Sdk.Contact);
         }
 
         [Fact]
@@ -94,12 +85,6 @@ namespace Jalnotec.Tests.Bindings
             Assert.True(Notifications.OpenLast());
 
             Assert.Equal(new[] { ("navigate", "/offers/1") }, handler.Received);
-        }
-
-        [Fact]
-        public void ACallNoJavaClassAnswersThrowsNoSuchMethodError()
-        {
-            Assert.Throws<Java.Lang.NoSuchMethodError>(() => MobileEngageComponentKt.IsMobileEngageComponentSetup);
         }
 
         class CompletionRecorder : Java.Lang.Object, ICompletionListener

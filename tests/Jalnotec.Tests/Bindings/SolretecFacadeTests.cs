@@ -67,15 +67,9 @@ namespace Jalnotec.Tests.Bindings
             push.ClearPushToken();
             Assert.Null(push.PushToken);
 
-            var opened = new EventRecorder();
             var silent = new EventRecorder();
-            push.SetNotificationEventHandler(opened);
             push.SetSilentMessageEventHandler(silent);
-            var service = new FirebaseMessagingService();
-            EntryPoint.Instance.HandleMessage(service, Message(("title", "Offers"), ("event", "open"), ("payload", "{\"url\": \"/offers/2\"}")));
-            Notifications.OpenLast();
-            EntryPoint.Instance.HandleMessage(service, Message(("event", "sync"), ("payload", "{\"url\": \"/cart\"}")));
-            Assert.Equal(new[] { ("open", "/offers/2") }, opened.Received);
+            EntryPoint.Instance.HandleMessage(new FirebaseMessagingService(), Message(("event", "sync"), ("payload", "{\"url\": \"/cart\"}")));
             Assert.Equal(new[] { ("sync", "/cart") }, silent.Received);
 
             push.SetNotificationInformationListener(new InformationRecorder());

@@ -12,10 +12,6 @@ namespace Firebase.Messaging {
 		{
 		}
 
-		protected FirebaseMessagingService (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
-		{
-		}
-
 		public virtual void OnNewToken (string token)
 		{
 		}

@@ -24,24 +24,6 @@ namespace Org.Json {
 		{
 		}
 
-		[Register (".ctor", "(Ljava/lang/String;)V", "")]
-		public unsafe JSONObject (string json) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
-		{
-			const string __id = "(Ljava/lang/String;)V";
-			if (Handle != IntPtr.Zero)
-				return;
-			IntPtr native_json = JNIEnv.NewString (json);
-			try {
-				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
-				__args [0] = new JniArgumentValue (native_json);
-				var __r = _members.InstanceMethods.StartCreateInstance (__id, GetType (), __args);
-				SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
-				_members.InstanceMethods.FinishCreateInstance (__id, this, __args);
-			} finally {
-				JNIEnv.DeleteLocalRef (native_json);
-			}
-		}
-
 		[Register ("has", "(Ljava/lang/String;)Z", "")]
 		public unsafe bool Has (string name)
 		{
