@@ -10,7 +10,6 @@ namespace SolretecSdk {
 		{
 			var c = JavaVM.Define ("com/zenlevo/solretectestbinding/EntryPoint");
 			c.StaticField ("INSTANCE", new JavaObject (c))
-				.Method ("getPushToken.()Ljava/lang/String;", (self, a) => Sdk.PushToken)
 				.Method ("setPushToken.(Ljava/lang/String;)V", (self, a) => Sdk.PushToken = (string?) a [0])
 				.Method ("isGeofencingEnabled.()Z", (self, a) => Sdk.GeofencingEnabled)
 				.Method ("toggleGeoFencing.(Z)V", (self, a) => Sdk.GeofencingEnabled = (bool) a [0]!)

@@ -1,6 +1,7 @@
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
+using System.Threading.Tasks;
 using Android.App;
 using Android.Runtime;
 using Com.Solretec;
@@ -9,6 +10,7 @@ using Com.Solretec.Core.Api.Result;
 using Com.Solretec.DI;
 using Com.Solretec.Inapp.UI;
 using Com.Solretec.Inbox;
+using Com.Solretec.Mobileengage.Api.Event;
 using Com.Solretec.Mobileengage.Api.Push;
 using Com.Solretec.Predict.Api.Model;
 using Com.Zenlevo.Solretectestbinding;
@@ -18,9 +20,22 @@ using Xunit;
 
 namespace Jalnotec.Tests.Bindings
 {
-    // The facade's purposes, each through the bindings as a caller uses them.
-    public partial class SolretecBindingTests
+    // The facade's purposes, each through the bindings as a caller uses them. The SDK stand-in keeps its state
+    // in statics: each test reads back only values it set itself.
+    public class SolretecFacadeTests
     {
+        [Fact]
+        public async Task SetupThroughTheAsyncHelperTakesTheBuiltConfiguration()
+        {
+            var application = new Application();
+            var config = new SolretecConfig.Builder().Application(application).MobileEngage().Build();
+
+            await SolretecAsyncStatic.Setup(application, config);
+
+            Assert.True(Sdk.Configuration.MobileEngage);
+            Assert.NotNull(Sdk.Configuration.Application);
+        }
+
         // The README's example.
         [Fact]
         public void ConfigShowsTheSetupAndTakesChanges()
@@ -236,6 +251,26 @@ namespace Jalnotec.Tests.Bindings
             foreach (var (key, value) in data)
                 builder.AddData(key, value);
             return builder.Build();
+        }
+
+        class CompletionRecorder : Java.Lang.Object, ICompletionListener
+        {
+            public bool Completed;
+
+            public void OnCompleted(Java.Lang.Throwable errorCause)
+            {
+                Completed = errorCause == null;
+            }
+        }
+
+        class EventRecorder : Java.Lang.Object, IEventHandler
+        {
+            public readonly List<(string, string)> Received = new List<(string, string)>();
+
+            public void HandleEvent(Android.Content.Context context, string eventName, Org.Json.JSONObject payload)
+            {
+                Received.Add((eventName, payload.GetString("url")));
+            }
         }
 
         class ResultRecorder : Java.Lang.Object, IResultListener
