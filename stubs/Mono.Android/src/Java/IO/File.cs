@@ -30,9 +30,6 @@ namespace Java.IO {
 			return true;
 		}
 
-		/// <summary>
-		/// Makes a new empty file named prefix + a random part + suffix in directory.
-		/// </summary>
 		public static File CreateTempFile (string prefix, string? suffix, File? directory)
 		{
 			var dir = directory?.AbsolutePath ?? System.IO.Path.GetTempPath ();
