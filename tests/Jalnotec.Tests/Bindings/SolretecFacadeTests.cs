@@ -1,7 +1,6 @@
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
-using System.Threading.Tasks;
 using Android.App;
 using Android.Runtime;
 using Com.Solretec;
@@ -10,7 +9,6 @@ using Com.Solretec.Core.Api.Result;
 using Com.Solretec.DI;
 using Com.Solretec.Inapp.UI;
 using Com.Solretec.Inbox;
-using Com.Solretec.Mobileengage.Api.Event;
 using Com.Solretec.Mobileengage.Api.Push;
 using Com.Solretec.Predict.Api.Model;
 using Com.Zenlevo.Solretectestbinding;
@@ -20,22 +18,9 @@ using Xunit;
 
 namespace Jalnotec.Tests.Bindings
 {
-    // The facade's purposes, each through the bindings as a caller uses them. The SDK stand-in keeps its state
-    // in statics: each test reads back only values it set itself.
-    public class SolretecFacadeTests
+    // The facade's purposes, each through the bindings as a caller uses them.
+    public partial class SolretecBindingTests
     {
-        [Fact]
-        public async Task SetupThroughTheAsyncHelperTakesTheBuiltConfiguration()
-        {
-            var application = new Application();
-            var config = new SolretecConfig.Builder().Application(application).MobileEngage().Build();
-
-            await SolretecAsyncStatic.Setup(application, config);
-
-            Assert.True(Sdk.Configuration.MobileEngage);
-            Assert.NotNull(Sdk.Configuration.Application);
-        }
-
         // The README's example.
         [Fact]
         public void ConfigShowsTheSetupAndTakesChanges()
@@ -82,9 +67,15 @@ namespace Jalnotec.Tests.Bindings
             push.ClearPushToken();
             Assert.Null(push.PushToken);
 
+            var opened = new EventRecorder();
             var silent = new EventRecorder();
+            push.SetNotificationEventHandler(opened);
             push.SetSilentMessageEventHandler(silent);
-            EntryPoint.Instance.HandleMessage(new FirebaseMessagingService(), Message(("event", "sync"), ("payload", "{\"url\": \"/cart\"}")));
+            var service = new FirebaseMessagingService();
+            EntryPoint.Instance.HandleMessage(service, Message(("title", "Offers"), ("event", "open"), ("payload", "{\"url\": \"/offers/2\"}")));
+            Notifications.OpenLast();
+            EntryPoint.Instance.HandleMessage(service, Message(("event", "sync"), ("payload", "{\"url\": \"/cart\"}")));
+            Assert.Equal(new[] { ("open", "/offers/2") }, opened.Received);
             Assert.Equal(new[] { ("sync", "/cart") }, silent.Received);
 
             push.SetNotificationInformationListener(new InformationRecorder());
@@ -251,26 +242,6 @@ namespace Jalnotec.Tests.Bindings
             foreach (var (key, value) in data)
                 builder.AddData(key, value);
             return builder.Build();
-        }
-
-        class CompletionRecorder : Java.Lang.Object, ICompletionListener
-        {
-            public bool Completed;
-
-            public void OnCompleted(Java.Lang.Throwable errorCause)
-            {
-                Completed = errorCause == null;
-            }
-        }
-
-        class EventRecorder : Java.Lang.Object, IEventHandler
-        {
-            public readonly List<(string, string)> Received = new List<(string, string)>();
-
-            public void HandleEvent(Android.Content.Context context, string eventName, Org.Json.JSONObject payload)
-            {
-                Received.Add((eventName, payload.GetString("url")));
-            }
         }
 
         class ResultRecorder : Java.Lang.Object, IResultListener
