@@ -27,6 +27,7 @@ namespace Jalnotec.Tests.App
             var cancelled = app.Send("back");
             Assert.DoesNotContain("#previewView", cancelled);
             Assert.Contains("#bottomBarProfile checked", cancelled);
+            Assert.DoesNotContain("torch on", cancelled);
 
             Assert.Contains("PreviewView #previewView", app.Send("js startScanner"));
             Assert.Contains("PreviewView #previewView", app.Send($"camera {Frame(app, "top.png", 0)}"));

@@ -32,7 +32,10 @@ namespace Jalnotec.Tests.App
             Assert.Contains($"{web}/kaffee\n", back);
             Assert.Contains("#bottomBarShop checked", back);
 
-            Assert.Contains($"{web}/fr/kaffee\n", app.Send("link /fr/kaffee"));
+            app.Send("deny");
+            var french = app.Send("link /fr/kaffee");
+            Assert.Contains($"{web}/fr/kaffee\n", french);
+            Assert.Equal("JALNOTEC PRÈS DE CHEZ VOUS", Assert.Single(french.Split('\n'), line => line.StartsWith("dialog ")).Split('"')[1]);
             Assert.Contains("toast \"Veuillez appuyer à nouveau afin de quitter l´appli.\"", app.Send("back"));
             Assert.Equal("closed\n", app.Send("back"));
         }

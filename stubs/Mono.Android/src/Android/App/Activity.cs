@@ -1,7 +1,8 @@
 // Stand-in for Android.App.Activity (android.app.Activity): a screen whose life cycle the host drives through
 // the Perform… methods; its content is a view tree inflated from the app's layouts, and what it starts or
-// asks the system for is recorded on the Device.
+// asks the system for is recorded on the Device. Its windows (dialogs, snackbars in its views) go when it is destroyed.
 using System;
+using System.Linq;
 using Android.Content;
 using Android.Content.PM;
 using Android.OS;
@@ -134,6 +135,10 @@ namespace Android.App {
 		{
 			lifecycle.CurrentState = AndroidX.Lifecycle.Lifecycle.State.Destroyed;
 			OnDestroy ();
+			foreach (var dialog in Device.Dialogs.Where (d => d.Context == this).ToArray ())
+				Device.Dialogs.Remove (dialog);
+			foreach (var snackbar in Device.Snackbars.Where (s => s.View.Context == this).ToArray ())
+				Device.Snackbars.Remove (snackbar);
 		}
 
 		public void PerformActivityResult (int requestCode, Result resultCode, Intent? data) => OnActivityResult (requestCode, resultCode, data);

@@ -2,6 +2,7 @@
 // ImageAnalysis keeps its analyzer and executor, to which the back camera hands its frames (IImageProxy). The
 // back camera has a flash unit and serves the image file
 // set as its frame source: to each image analysis when bound, and to every bound one each time the file is set.
+// Its torch goes out once no use case is bound.
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -203,9 +204,14 @@ namespace AndroidX.Camera.Lifecycle {
 			return camera;
 		}
 
-		public void Unbind (params UseCase[] useCases) => camera.Bound.RemoveAll (useCases.Contains);
+		public void Unbind (params UseCase[] useCases)
+		{
+			camera.Bound.RemoveAll (useCases.Contains);
+			if (camera.Bound.Count == 0)
+				camera.EnableTorch (false);
+		}
 
-		public void UnbindAll () => camera.Bound.Clear ();
+		public void UnbindAll () => Unbind (camera.Bound.ToArray ());
 	}
 }
 
