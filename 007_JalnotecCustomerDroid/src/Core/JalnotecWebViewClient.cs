@@ -290,7 +290,10 @@ namespace Jalnotec.Customer.Droid.Core
                 {
                     Intent? intent = Intent
                         .ParseUri(uri, IntentUriType.Scheme)
-                        .AddFlags(ActivityFlags.NewTask);
+                        .AddFlags(ActivityFlags.NewTask)
+                        .AddCategory(Intent.CategoryBrowsable)
+                        .SetComponent(null);
+                    intent.SetSelector(null);
 
                     if (intent.ResolveActivity(context.PackageManager) != null)
                     {

@@ -102,7 +102,7 @@ namespace Jalnotec.Tests.App
             Assert.Contains($"{send}com.whatsapp extras={{android.intent.extra.TEXT=https%3A%2F%2Fshop%2Fkaffee}} }}", app.Send("link whatsapp://send?text=https%3A%2F%2Fshop%2Fkaffee"));
             Assert.Contains($"{send}com.facebook.katana extras={{android.intent.extra.TEXT=https%3A%2F%2Fshop%2Fkaffee}} }}", app.Send("link " + facebook));
             Assert.Contains($"{view}market://details?id=ch.jalnotec flg=0x10000000 }}", app.Send("link market://details?=ch.jalnotec"));
-            Assert.Contains($"{view}https://arvr.google.com/scene-viewer/1.0?file=https://shop/k.glb flg=0x10000000 pkg=com.google.ar.core extras={{browser_fallback_url=https://shop/kaffee}} }}", app.Send("link " + ar));
+            Assert.Contains($"{view}https://arvr.google.com/scene-viewer/1.0?file=https://shop/k.glb flg=0x10000000 pkg=com.google.ar.core cat=android.intent.category.BROWSABLE extras={{browser_fallback_url=https://shop/kaffee}} }}", app.Send("link " + ar));
         }
 
         [Fact]

@@ -18,6 +18,7 @@ namespace Android.Content {
 		public const string ActionGetContent = "android.intent.action.GET_CONTENT";
 		public const string ActionSend = "android.intent.action.SEND";
 		public const string ActionView = "android.intent.action.VIEW";
+		public const string CategoryBrowsable = "android.intent.category.BROWSABLE";
 		public const string CategoryOpenable = "android.intent.category.OPENABLE";
 		public const string ExtraInitialIntents = "android.intent.extra.INITIAL_INTENTS";
 		public const string ExtraIntent = "android.intent.extra.INTENT";
@@ -64,7 +65,9 @@ namespace Android.Content {
 
 		public string? Package { get; private set; }
 
-		public ComponentName? Component { get; }
+		public ComponentName? Component { get; private set; }
+
+		public Intent? Selector { get; private set; }
 
 		public ICollection<string> Categories { get; } = new List<string> ();
 
@@ -97,6 +100,14 @@ namespace Android.Content {
 			Package = packageName;
 			return this;
 		}
+
+		public Intent SetComponent (ComponentName? component)
+		{
+			Component = component;
+			return this;
+		}
+
+		public void SetSelector (Intent? selector) => Selector = selector;
 
 		public Intent SetDataAndType (Uri? data, string? type)
 		{
