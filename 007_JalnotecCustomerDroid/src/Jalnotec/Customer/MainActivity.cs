@@ -163,7 +163,7 @@ namespace Jalnotec.Customer
 
             ViewModel.Content?.OnPageBound();
 
-            oldBinder?.Dispose();
+            if (!ReferenceEquals(oldBinder, binder)) oldBinder?.Dispose();
         }
 
         protected override void OnResume()
@@ -269,13 +269,13 @@ namespace Jalnotec.Customer
         }
 
         /// <summary>
-        /// Each call creates a new dialog; a dialog already referenced is replaced without being
-        /// dismissed.
+        /// Each call creates a new dialog; a dialog already referenced is dismissed first.
         /// </summary>
         public void ShowIndefiniteProgress()
         {
             if (ProgressData is ProgressData progressData)
             {
+                HideIndefiniteProgress();
                 progressDialog = ProgressDialog.Show(this, progressData.Title, progressData.Message, true);
             }
         }
