@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using Android.Content;
 using Android.Net;
+using Android.Webkit;
 using Jalnotec.Customer.Core.Logging;
 
 namespace Jalnotec.Customer.Droid.Services.Implementation
@@ -24,7 +25,8 @@ namespace Jalnotec.Customer.Droid.Services.Implementation
             string extension = Path.GetExtension(uri.Path).Replace(".", "");
 
             Intent intent = new Intent(Intent.ActionView);
-            intent.SetDataAndType(uri, "application/" + extension);
+            string mimeType = MimeTypeMap.Singleton.GetMimeTypeFromExtension(extension.ToLowerInvariant());
+            intent.SetDataAndType(uri, mimeType ?? "application/" + extension);
             // NoHistory keeps the viewer out of the back stack once the user leaves it.
             intent.SetFlags(ActivityFlags.NoHistory);
             intent.AddFlags(ActivityFlags.GrantReadUriPermission);
