@@ -37,9 +37,9 @@ namespace Jalnotec.Customer.Droid.Services.Implementation
 
                 try
                 {
-                    // No timeout: if no result message arrives, this call and every later one keep
-                    // returning false while requesting stays set.
-                    PermissionRequestResultMessage result = await dispatcher.GetMessageAsync<PermissionRequestResultMessage>(CancellationToken.None)
+                    // No timeout of its own: the wait ends when the result message arrives or ct is
+                    // cancelled.
+                    PermissionRequestResultMessage result = await dispatcher.GetMessageAsync<PermissionRequestResultMessage>(ct)
                         .ConfigureAwait(false);
 
                     requesting = false;
