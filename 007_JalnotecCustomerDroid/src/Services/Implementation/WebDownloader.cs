@@ -61,7 +61,7 @@ namespace Jalnotec.Customer.Droid.Services.Implementation
                         .SetTitle(global::Jalnotec.Customer.Engine.Strings.FileDownloadingTitle)
                         .SetDescription(global::Jalnotec.Customer.Engine.Strings.FileDownloadingDescription)
                         .SetDestinationInExternalPublicDir(Android.OS.Environment.DirectoryDownloads, filename)
-                        .SetMimeType("pdf")
+                        .SetMimeType(Android.Webkit.MimeTypeMap.Singleton.GetMimeTypeFromExtension(extension))
                         .AddRequestHeader("Cookie", $"profile={profileCookie.Value};mcdn=profile");
 
                     // The file opens later through DownloadReceiver when the completion broadcast
