@@ -62,7 +62,8 @@ namespace Jalnotec.Customer.Droid.Views.MyJalnotec
 			voucherCode.Text = voucherCodeText;
 			disclaimer.TextFormatted = HtmlCompat.FromHtml(disclaimerText, HtmlCompat.FromHtmlModeCompact);
 
-			// A handler is added on every bind and never removed, so rebinding adds more handlers.
+			// The handler is removed before it is added, so rebinding keeps a single handler.
+			barcode.LayoutChange -= Barcode_LayoutChange;
 			barcode.LayoutChange += Barcode_LayoutChange;
 			// Fire-and-forget; both methods catch their own failures.
 			GenerateBarCodeAsync(ct);
