@@ -81,10 +81,10 @@ namespace Jalnotec.Customer.Droid.Views.Pluscard
 				code.Text = "";
 			}
 
-			// item is dereferenced here even when the null branch above ran.
-			if (item.IsSelected)
+			// A null item counts as not selected.
+			if (item?.IsSelected == true)
 			{
-				if (!string.IsNullOrEmpty(item?.Data.VoucherId))
+				if (!string.IsNullOrEmpty(item?.Data?.VoucherId))
 				{
 					textContent.Visibility = ViewStates.Invisible;
 					barcode.Visibility = ViewStates.Visible;
