@@ -152,12 +152,12 @@ namespace Jalnotec.Customer.Droid.Views.Pluscard
 		}
 
 		/// <summary>
-		/// ViewModel is unset until AssignViewModel runs, so disposing before that throws a
-		/// NullReferenceException.
+		/// ViewModel is unset until AssignViewModel runs, so disposing before that skips the
+		/// view model cleanup.
 		/// </summary>
 		protected override void Dispose(bool disposing)
 		{
-			if (disposing)
+			if (disposing && ViewModel is not null)
 			{
 				ViewModel.PropertyChanged -= ViewModel_PropertyChanged;
 				ViewModel.Scope.Dispose();
