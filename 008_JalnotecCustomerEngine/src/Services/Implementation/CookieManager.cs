@@ -175,6 +175,10 @@ namespace Jalnotec.Customer.Engine.Services.Implementation
                     {
                         // Ignore
                     }
+                    catch (Exception ex)
+                    {
+                        bugTracking.LogException(new BugTrackingException("Failed to handle offline content", ex));
+                    }
                     finally
                     {
                         offlineOperationTask = null;
