@@ -81,7 +81,7 @@ namespace Jalnotec.Customer.Engine.Services.Implementation
                                                                        null,
                                                                        null,
                                                                        null,
-                                                                       response.Headers.ETag.Tag);
+                                                                       response.Headers.ETag?.Tag);
 
                                 return responseFile;
                             }
