@@ -98,6 +98,11 @@ namespace Jalnotec.Tests
             Assert.Equal(new byte[] { 1, 2, 0 }, File.ReadAllBytes(offers.GetImageFileName(offer)));
             Assert.Contains("POST https://www.shop.example/service/order/GetBonusVouchers [\"de\"]", app.Server.Requests);
 
+            var shared = "{\"type\":\"Discount\",\"title\":\"Offer\",\"validToInDays\":3,\"imagePortrait\":{\"name\":\"o1\",\"URL\":\"/img/o1.jpg\"}}";
+            app.Server.Answers["/service/personalizedoffers/GetPersonalizedOffers"] = $"[[{shared},{shared.Replace("/img/", "/alt/")}],null]";
+            await app.Resolve<IOfflineManager>().RefreshAllContentAsync(profile, CancellationToken.None);
+            Assert.Equal(new[] { "o1.jpg" }, Directory.GetFiles(Path.Combine(app.Folder, "Resources")).Select(Path.GetFileName));
+
             var cookieManager = app.Resolve<ICookieManager>();
             cookieManager.BootUpdateState(true, "t-1");
             cookieManager.ProcessProfileCookie(null);

@@ -200,14 +200,14 @@ namespace Jalnotec.Customer.Engine.Services.Implementation
             ConcurrentDictionary<string, DateTimeOffset?> cache = await LoadResourcesMetaAsync();
 
             // Offers are keyed by file name, so two offers whose URLs end in the same name share
-            // one file. ToImmutableDictionary throws on a duplicate key, and the caller's catch
-            // then abandons the whole image step. A protocol-relative URL such as "//cdn/x.jpg"
-            // gets "https:"; anything else is joined to the store host.
+            // one file, which is fetched once from the first such offer's URL. A protocol-relative
+            // URL such as "//cdn/x.jpg" gets "https:"; anything else is joined to the store host.
             ImmutableDictionary<string, (string FileName, string AbsoluteUrl)> unique = personalizedOffers
                 .Where(o => !string.IsNullOrWhiteSpace(o.ImagePortrait?.Url))
                 .Select(o => (FileName: Path.GetFileName(o.ImagePortrait.Url), AbsoluteUrl: o.ImagePortrait.Url.StartsWith("//") ? "https:" + o.ImagePortrait.Url : Flurl.Url.Combine(Globals.RootUrl, o.ImagePortrait.Url)))
                 .Where(p => !string.IsNullOrWhiteSpace(p.FileName))
-                .ToImmutableDictionary(p => p.FileName, p => p);
+                .GroupBy(p => p.FileName)
+                .ToImmutableDictionary(g => g.Key, g => g.First());
 
             foreach ((string FileName, string AbsoluteUrl) image in unique.Values)
             {
@@ -266,7 +266,7 @@ namespace Jalnotec.Customer.Engine.Services.Implementation
                 {
                     logger.LogDebug().WithMessage($"Deleting obsolete resource {file}").Commit();
                     // One failed delete is logged and the loop moves on to the rest.
-                    fileService.Delete(file);
+                    fileService.Delete(GetResourceFileName(Path.GetFileName(file)));
                 }
                 catch (Exception ex)
                 {
