@@ -59,7 +59,7 @@ namespace Jalnotec.Tests
         }
 
         [Fact]
-        public void OfflineTheMainScreenStartsOnVouchersAndOnlyOfflineSectionsCanBeChosen()
+        public void OfflineTheMainScreenStartsOnVouchersOnlyOfflineSectionsCanBeChosenAndReconnectingReloadsTheSection()
         {
             using var app = TestApp.Start(online: false);
             var main = app.Resolve<INavigationService>().CreateViewModel<MainViewModel>();
@@ -73,6 +73,14 @@ namespace Jalnotec.Tests
 
             main.BottomBarRequestCommand.Execute(MainSection.Pluscard);
             Assert.Equal(MainSection.Pluscard, main.Section);
+
+            var raised = new List<string>();
+            main.PropertyChanged += (sender, e) => raised.Add(e.PropertyName);
+            app.Connectivity.IsConnected = true;
+            main.BottomBarRequestCommand.Execute(MainSection.Pluscard);
+            Assert.Single(raised, nameof(MainViewModel.Section));
+            main.BottomBarRequestCommand.Execute(MainSection.Pluscard);
+            Assert.Single(raised, nameof(MainViewModel.Section));
         }
     }
 }

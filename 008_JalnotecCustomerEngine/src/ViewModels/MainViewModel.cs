@@ -598,7 +598,7 @@ namespace Jalnotec.Customer.Engine.ViewModels
 
                         // Going from offline back to online on the same section leaves Section
                         // unchanged, so the change is raised by hand to make the view reload it.
-                        if (wasLastConnected && wasSection == section)
+                        if (!wasLastConnected && wasSection == section)
                         {
                             OnPropertyChanged(nameof(Section));
                         }
