@@ -20,9 +20,9 @@ namespace Jalnotec.Customer.Droid.Binders
         {
             var dictionary =  ImmutableDictionary<TEnum, BottomBarToggleButton>.Empty;
 
-            foreach (var (item1, item2) in args)
+            foreach (var (value, view) in args)
             {
-                dictionary = dictionary.Add(item1, item2);
+                dictionary = dictionary.Add(value, view);
             }
 
             return new GroupCheckedAdvBinder<TSource, TEnum>(source, propertyName, dictionary);

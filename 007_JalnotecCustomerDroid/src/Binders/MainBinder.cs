@@ -32,7 +32,6 @@ using Jalnotec.Customer.Engine.Common;
 using Jalnotec.Customer.Engine.ViewModels;
 using Java.IO;
 using Java.Lang;
-using LegacyBuild = Android.OS.Build;
 
 namespace Jalnotec.Customer.Droid.Binders {
     /// <summary>
@@ -144,7 +143,7 @@ namespace Jalnotec.Customer.Droid.Binders {
         /// prompt matters, and the location rationale follows either way.
         /// </summary>
         private async Task AskForPostNotificationsPermissionsAsync() {
-            if ((int)LegacyBuild.VERSION.SdkInt >= 33) {
+            if ((int)Build.VERSION.SdkInt >= 33) {
                 _ = await permissionManager.IsPermissionGranted(Android.Manifest.Permission.PostNotifications, CancellationToken.None);
             }
             PresentLocationRationalAndAskForApproval();
@@ -346,7 +345,7 @@ namespace Jalnotec.Customer.Droid.Binders {
             // rationale is shown only until DidAskForLocation is set.
             if (ViewModel.NeedToAskForPushNotificationsPermissions) {
                 ViewModel.NeedToAskForPushNotificationsPermissions = false;
-                if ((int)LegacyBuild.VERSION.SdkInt >= 33) {
+                if ((int)Build.VERSION.SdkInt >= 33) {
                     _ = await permissionManager.IsPermissionGranted(Android.Manifest.Permission.PostNotifications, CancellationToken.None);
                 }
                 PresentLocationRationalAndAskForApproval();

@@ -265,14 +265,14 @@ namespace Jalnotec.Customer.Droid.Core
                     }
                 default:
                     {
-                        // The variable name says Facebook, but this branch serves every app not
-                        // listed above by viewing the original link.
+                        // This branch serves every app not listed above by viewing the original
+                        // link.
                         var uri = data.OriginalUri;
 
-                        var facebookIntent = new Intent(Intent.ActionView, Uri.Parse(uri))
+                        var viewIntent = new Intent(Intent.ActionView, Uri.Parse(uri))
                             .AddFlags(ActivityFlags.NewTask);
 
-                        context.StartActivity(facebookIntent);
+                        context.StartActivity(viewIntent);
                         break;
                     }
             }
