@@ -26,10 +26,10 @@ namespace Jalnotec.Customer.Droid.Services.Implementation
 				protected override void EnableGeofencing() => EntryPoint.Instance.ToggleGeoFencing(true);
 
 				/// <summary>
-				/// The number 7002 is passed to Solretec as the contact field identifier, with the
+				/// ExternalUserIdFieldId is passed to Solretec as the contact field identifier, with the
 				/// user id as its value.
 				/// </summary>
-				protected override void RegisterExternalUserId(string id) => Solretec.SetContact(7002, id);
+				protected override void RegisterExternalUserId(string id) => Solretec.SetContact(ExternalUserIdFieldId, id);
 
 				/// <summary>
 				/// Language registration does nothing on this platform.
