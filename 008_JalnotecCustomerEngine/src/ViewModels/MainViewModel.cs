@@ -708,17 +708,17 @@ namespace Jalnotec.Customer.Engine.ViewModels
 
                 // The result is null when the URL matches no known section. In that case only the
                 // PDF state is updated.
-                var equalsTuple = MainSectionDeterminator.AnalyzeUrl(Address);
+                var languageAndSection = MainSectionDeterminator.AnalyzeUrl(Address);
 
-                if (equalsTuple.HasValue)
+                if (languageAndSection.HasValue)
                 {
-                    logger.LogInfo().WithCategory("Navigation").WithMessage($"Current address changed to {Address}: {equalsTuple.Value.Item1}/{equalsTuple.Value.Item2} when online {connectivity.IsConnected}").Commit();
+                    logger.LogInfo().WithCategory("Navigation").WithMessage($"Current address changed to {Address}: {languageAndSection.Value.language}/{languageAndSection.Value.section} when online {connectivity.IsConnected}").Commit();
 
                     // While scanning, the URL must not move the section away from Scan. Only the
                     // file header is reset.
                     if (!IsScanning)
                     {
-                        Section = equalsTuple.Value.Item2;
+                        Section = languageAndSection.Value.section;
                         IsShowingFile = MainSectionDeterminator.IsPdf(Address);
                     }
                     else
@@ -730,9 +730,9 @@ namespace Jalnotec.Customer.Engine.ViewModels
                     // online, because direct sections do not show the shop's address.
                     if (IsSectionDirect == false && connectivity.IsConnected)
                     {
-                        if (Globals.SetLanguage(equalsTuple.Value.Item1))
+                        if (Globals.SetLanguage(languageAndSection.Value.language))
                         {
-                            bugTracking.Trace("Language", equalsTuple.Value.Item1.ToString());
+                            bugTracking.Trace("Language", languageAndSection.Value.language.ToString());
                         }
                     }
 

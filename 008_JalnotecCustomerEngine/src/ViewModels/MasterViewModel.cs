@@ -152,9 +152,9 @@ namespace Jalnotec.Customer.Engine.ViewModels
                 }
                 // Builds the log reason from both causes, e.g. "At start:expired not logged" when
                 // expired and logged out.
-                var e = isExpired ? "expired" : "";
-                var no = cookieState.loggedIn ? "" : "not logged";
-                oneSignalService.MarkUserAsLoggedOut($"At start:{e} {no} cookie domain:.shop.example cookie:{profile.Value}");
+                var expiredText = isExpired ? "expired" : "";
+                var loggedOutText = cookieState.loggedIn ? "" : "not logged";
+                oneSignalService.MarkUserAsLoggedOut($"At start:{expiredText} {loggedOutText} cookie domain:.shop.example cookie:{profile.Value}");
                 SwitchContent(NavigationPage.Intro);
             }
             catch (Exception e)

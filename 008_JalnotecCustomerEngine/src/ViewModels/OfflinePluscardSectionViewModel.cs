@@ -82,12 +82,12 @@ namespace Jalnotec.Customer.Engine.ViewModels
                 // All three loads start together and are awaited one by one, so they run in
                 // parallel.
                 var loyaltyCardTask = offlineManager.GetLoyaltyCardsAsync(ct);
-                var bonusVouchers = offlineManager.GetBonusVouchersAsync(ct);
+                var bonusVouchersTask = offlineManager.GetBonusVouchersAsync(ct);
                 var plusCardInfoTask = offlineManager.GetPlusCardInfoAsync(ct);
                 // Checked between awaits so a superseded refresh stops assigning properties
                 // partway.
                 ct.ThrowIfCancellationRequested();
-                BonusVouchers = await bonusVouchers;
+                BonusVouchers = await bonusVouchersTask;
                 ct.ThrowIfCancellationRequested();
                 LoyaltyCard = await loyaltyCardTask;
                 ct.ThrowIfCancellationRequested();

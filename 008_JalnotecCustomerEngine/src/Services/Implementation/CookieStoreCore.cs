@@ -39,9 +39,9 @@ namespace Jalnotec.Customer.Engine.Services.Implementation
             try
             {
                 if (string.IsNullOrEmpty(line)) return (null, null);
-                var c = line.IndexOf('$');
-                var raq = DateTimeOffset.Parse(line.Substring(0, c), CultureInfo.InvariantCulture);
-                return (line.Substring(c + 1), raq);
+                var separatorIndex = line.IndexOf('$');
+                var date = DateTimeOffset.Parse(line.Substring(0, separatorIndex), CultureInfo.InvariantCulture);
+                return (line.Substring(separatorIndex + 1), date);
             }
             catch
             {
