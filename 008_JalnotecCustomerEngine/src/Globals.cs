@@ -90,7 +90,7 @@ namespace Jalnotec.Customer.Engine
         {
             if(Language != language)
             {
-                ((ILogger)new ClassLogger(nameof(Globals))).LogInfo().WithCategory("System").WithMessage($"Changing language to {language}").Commit();
+                new ClassLogger(nameof(Globals)).LogInfo().WithCategory("System").WithMessage($"Changing language to {language}").Commit();
                 Language = language;
                 
                 settingsManager.Language = language;

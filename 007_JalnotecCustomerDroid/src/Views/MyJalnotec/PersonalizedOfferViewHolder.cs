@@ -136,7 +136,7 @@ namespace Jalnotec.Customer.Droid.Views.MyJalnotec
 				}
 				barcode.Visibility = ViewStates.Visible;
 			}
-			(imDrawable as Java.Lang.Object)?.Dispose();
+			imDrawable?.Dispose();
 		}
 	}
 

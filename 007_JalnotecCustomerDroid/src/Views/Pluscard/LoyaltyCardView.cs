@@ -114,7 +114,7 @@ namespace Jalnotec.Customer.Droid.Views.Pluscard
 				}
 				qrCode.Visibility = ViewStates.Visible;
 			}
-			(imDrawable as Java.Lang.Object)?.Dispose();
+			imDrawable?.Dispose();
 		}
 
 		public void Reset()

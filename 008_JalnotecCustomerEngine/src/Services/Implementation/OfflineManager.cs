@@ -421,7 +421,7 @@ namespace Jalnotec.Customer.Engine.Services.Implementation
             ImmutableArray<JContainer> result = DeserializeFromStream<ImmutableArray<JContainer>>(stream);
             // A null element is passed through as default(T) instead of being converted.
             T data = result[0] == null ? default : result[0].ToObject<T>(camelCaseSerializer);
-            var error = (ServiceError)result[1]?.ToObject<ServiceError>(camelCaseSerializer);
+            var error = result[1]?.ToObject<ServiceError>(camelCaseSerializer);
             return (data, error);
         }
 
