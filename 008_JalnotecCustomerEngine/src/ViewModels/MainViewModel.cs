@@ -701,7 +701,6 @@ namespace Jalnotec.Customer.Engine.ViewModels
             {
                 addressChangedCts?.Cancel();
                 addressChangedCts = new CancellationTokenSource();
-                var cancellationToken = addressChangedCts.Token;
 
                 bugTracking.Trace("Address", Address);
                 await CheckCookiesAsync();

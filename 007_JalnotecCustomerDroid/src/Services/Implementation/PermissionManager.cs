@@ -32,8 +32,7 @@ namespace Jalnotec.Customer.Droid.Services.Implementation
 
                 requesting = true;
 
-                RequestPermissionMessage request = new RequestPermissionMessage(permission);
-                dispatcher.Dispatch(request);
+                dispatcher.Dispatch(new RequestPermissionMessage(permission));
 
                 try
                 {

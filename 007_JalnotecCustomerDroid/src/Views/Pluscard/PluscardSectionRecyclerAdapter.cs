@@ -104,17 +104,13 @@ namespace Jalnotec.Customer.Droid.Views.Pluscard
 					availableVoucherHolder.Click += AvailableVoucherHolder_Click;
 					return availableVoucherHolder;
 				case PluscardSectionItemsSource.ViewType.LastDepositsHeader:
-					var redeemViewHolder = new HeaderViewHolder(CreateView(parent, Resource.Layout.pluscard_header));
-					return redeemViewHolder;
+					return new HeaderViewHolder(CreateView(parent, Resource.Layout.pluscard_header));
 				case PluscardSectionItemsSource.ViewType.Deposit:
-					var depositHolder = new DepositHolder(CreateView(parent, Resource.Layout.depositItem));
-					return depositHolder;
+					return new DepositHolder(CreateView(parent, Resource.Layout.depositItem));
 				case PluscardSectionItemsSource.ViewType.RedeemedBonusVouchersHeader:
-					var headerViewHolder = new HeaderViewHolder(CreateView(parent, Resource.Layout.redeemedVoucherHeader));
-					return headerViewHolder;
+					return new HeaderViewHolder(CreateView(parent, Resource.Layout.redeemedVoucherHeader));
 				case PluscardSectionItemsSource.ViewType.RedeemedBonusVouchers:
-					var redeemedBonusVoucherHolder = new RedeemedBonusVoucherHolder(CreateView(parent, Resource.Layout.redeemedVoucherItem));
-					return redeemedBonusVoucherHolder;
+					return new RedeemedBonusVoucherHolder(CreateView(parent, Resource.Layout.redeemedVoucherItem));
 
 				default:
 					// Any view type the source can return must have a case here, or the list

@@ -405,8 +405,7 @@ namespace Jalnotec.Customer.Engine.Services.Implementation
             {
                 using (Stream stream = await this.fileService.OpenReadStreamAsync(fileName, ct))
                 {
-                    T result = DeserializeFromStream<T>(stream);
-                    return result;
+                    return DeserializeFromStream<T>(stream);
                 }
             }
 
@@ -432,8 +431,7 @@ namespace Jalnotec.Customer.Engine.Services.Implementation
             using (var sr = new StreamReader(stream))
             using (var reader = new JsonTextReader(sr))
             {
-                T result = serializer.Deserialize<T>(reader);
-                return result;
+                return serializer.Deserialize<T>(reader);
             }
         }
 
