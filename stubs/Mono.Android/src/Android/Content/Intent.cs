@@ -67,8 +67,6 @@ namespace Android.Content {
 
 		public ComponentName? Component { get; private set; }
 
-		public Intent? Selector { get; private set; }
-
 		public ICollection<string> Categories { get; } = new List<string> ();
 
 		public Intent AddCategory (string category)
@@ -107,7 +105,13 @@ namespace Android.Content {
 			return this;
 		}
 
-		public void SetSelector (Intent? selector) => Selector = selector;
+		/// <summary>
+		/// The device resolves intents by their own action, data and type, and ParseUri never reads a selector,
+		/// so there is none to keep.
+		/// </summary>
+		public void SetSelector (Intent? selector)
+		{
+		}
 
 		public Intent SetDataAndType (Uri? data, string? type)
 		{
